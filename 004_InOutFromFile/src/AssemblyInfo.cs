@@ -2,6 +2,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Security;
 using System.Security.Permissions;
+using System.Drawing.Printing;
 
 [assembly: AssemblyTitle("مکانیزه کردن انبار")]
 [assembly: AssemblyDescription("مکانیزه کردن انبار")]

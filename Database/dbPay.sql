@@ -1,0 +1,1 @@
+-- dbPay: the pay settings, the monthly calculation and the output files.

@@ -1,0 +1,1 @@
+-- dbPersonnel: personnel, their records, statements and times tables.
