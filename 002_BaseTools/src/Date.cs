@@ -1,14 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Janus.Data;
 using System.Resources;
 using System.Reflection;
 using Janus.Windows.GridEX;
 using System.Threading;
 using FarsiLibrary.Win.Controls;
 using FarsiLibrary.Utils;
-using Janus.Windows.UI.Dock;
 
 namespace BaseTools
 {

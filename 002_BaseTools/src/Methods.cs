@@ -13,7 +13,6 @@ using FarsiLibrary.Utils;
 using FarsiLibrary.Win.Controls;
 
 using Janus.Windows.UI.Tab;
-using Janus.Data;
 
 using Stimulsoft;
 using Stimulsoft.Base;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Stimulsoft.Report;
-using BaseInformationManagement.Bll.Classes;
 using System.Drawing.Drawing2D;
 
 namespace PersonnelManagement

@@ -14,6 +14,7 @@ using BaseTools;
 using BaseInformationManagementBll;
 using PersonnelManagementBll;
 using PersonnelManagementBll.Statement;
+using General;
 
 #endregion Using Directives
 

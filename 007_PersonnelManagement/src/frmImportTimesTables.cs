@@ -20,6 +20,7 @@ using System.Diagnostics;
 using Janus.Windows.GridEX;
 using BaseTools;
 using PersonnelManagement;
+using General;
 
 namespace PersonnelManagement
 {

@@ -5,9 +5,6 @@ using System.Resources;
 using System.Collections.Generic;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Windows.EditControls;
-using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.Dock;
 using FarsiLibrary.Win.Controls;
 namespace PersonnelManagement
 {

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using FarsiLibrary.Win.Controls;
 using Janus.Windows.GridEX;
+using General;
 namespace PersonnelManagement
 {
     public partial class frmJobHistory : System.Windows.Forms.Form

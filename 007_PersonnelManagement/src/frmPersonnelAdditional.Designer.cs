@@ -13,6 +13,7 @@ using System.Resources;
 using System.Reflection;
 using System.Threading;
 using FarsiLibrary.Win.Controls;
+using General;
 
 namespace PersonnelManagement
 {

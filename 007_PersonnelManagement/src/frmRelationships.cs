@@ -12,6 +12,7 @@ using Janus.Windows.GridEX;
 using BaseInformationManagementBll;
 using PersonnelManagementBll;
 using BaseTools;
+using General;
 
 namespace PersonnelManagement
 {

@@ -9,6 +9,7 @@ using BaseInformationManagementBll;
 using PersonnelManagementBll;
 using PersonnelManagementBll.Personnel;
 using PersonnelManagementBll.TimeTable;
+using General;
 
 namespace PersonnelManagement
 {

@@ -17,6 +17,7 @@ namespace PersonnelManagement
     using Janus.Windows.GridEX;
     using PersonnelManagementBll;
     using PersonnelManagementBll.Training;
+    using General;
 
     #endregion
 

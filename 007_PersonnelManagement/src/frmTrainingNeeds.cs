@@ -5,15 +5,13 @@ using System.Windows.Forms;
 using System.Resources;
 
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Windows.GridEX.Export;
-using Janus.Windows.UI.CommandBars;
 
 using PersonnelManagementBll.Training;
 using System.Diagnostics;
 using BaseInformationManagementBll;
 using PersonnelManagementBll;
+using General;
 
 namespace PersonnelManagement
 {

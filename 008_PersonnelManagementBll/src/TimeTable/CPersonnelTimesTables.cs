@@ -5,7 +5,6 @@ using System.Resources;
 using System.Reflection;
 using System.Windows.Forms;
 using BaseTools;
-using BaseInformationManagementDal;
 using BaseInformationManagementBll;
 using System.Data.SqlClient;
 using System.Data;
