@@ -26,8 +26,9 @@ GRANT ALL PRIVILEGES ON \`db%\`.* TO '$user'@'localhost';
 GRANT ALL PRIVILEGES ON \`db%\`.* TO '$user'@'127.0.0.1';
 SQL
 
-# dbGeneralData first: the other databases' views read its lookup tables.
-for db in dbGeneralData dbPersonnel dbPay; do
+# dbGeneralData first: the other databases' views read its lookup tables. dbPersonnelDataCenter is the
+# data center's copy of the personnel (PersonnelManagementDatabase.ConnectionStringForDataCenter).
+for db in dbGeneralData dbPersonnel dbPay dbPersonnelDataCenter; do
     if [ "${1:-}" = --reload ] || ! mysql -uroot -e "USE $db" >/dev/null 2>&1; then
         mysql -uroot -e "DROP DATABASE IF EXISTS $db; CREATE DATABASE $db CHARACTER SET utf8mb4 COLLATE utf8mb4_persian_ci"
         mysql -uroot "$db" < "$root/Database/$db.sql"

@@ -33,7 +33,8 @@ namespace Payroll.Tests
         private readonly Timer timer = new Timer { Interval = 50 };
         internal readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
 
-        internal MessageBoxes()
+        /// <param name="answerYes">A Yes/No box is answered Yes (its Yes button is clicked).</param>
+        internal MessageBoxes(bool answerYes = false)
         {
             timer.Tick += delegate
             {
@@ -44,7 +45,11 @@ namespace Payroll.Tests
                         Texts.Add(string.Join("\n", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                             .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))
                             .Concat(new[] { form.Text })));
-                        form.Close();
+                        Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                        if (answerYes && yes != null)
+                            yes.PerformClick();
+                        else
+                            form.Close();
                     }
             };
             timer.Start();

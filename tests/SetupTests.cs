@@ -29,7 +29,7 @@ namespace Payroll.Tests
                 Assert.Equal("FAR", international.GetValue("sLanguage"));
             }
             string databases = Path.Combine(dir, "Programs", "Database Installation Wizard", "Databases");
-            Assert.Equal(3, Directory.GetFiles(databases, "*.sql").Length);
+            Assert.Equal(Directory.GetFiles("../../Database", "*.sql").Length, Directory.GetFiles(databases, "*.sql").Length);
             foreach (string file in Directory.GetFiles(databases, "*.sql"))
                 Assert.False(new FileInfo(file).IsReadOnly, file);
             Assert.StartsWith("restored with /framework /payroll", File.ReadAllText(Path.Combine(databases, "..", "Databases.log")));

@@ -21,10 +21,13 @@ namespace BaseInformationManagementBll
 
         /// <summary>
         /// Reads Fields[0] as the Id and Fields[1] as the Description of each row of TableName over
-        /// the shared connection, as SqlClient.setData does; null when the query fails.
+        /// the shared connection, as SqlClient.setData does; null when the query fails. Without
+        /// field names the lookup table's own Id and Description are read.
         /// </summary>
         public CCollection Fetch(params string[] Fields)
         {
+            if (Fields.Length == 0)
+                Fields = new[] { "Id", "Description" };
             try
             {
                 DataTable dt = new DataTable();

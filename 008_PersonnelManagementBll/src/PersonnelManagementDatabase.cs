@@ -11,5 +11,13 @@ namespace PersonnelManagementBll
         public static int mLimitationCount;
         public static string sProfile;
         public static string enProductEdition;
+        /// <summary>
+        /// The shared connection of BaseTools.SqlClient (CPersonnelLoan.Update runs on it, open, as
+        /// its Insert and duplicate check do).
+        /// </summary>
+        public static SqlConnection Connection
+        {
+            get { return BaseTools.SqlClient.sqlCon; }
+        }
 	}
 }

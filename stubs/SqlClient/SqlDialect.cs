@@ -61,15 +61,20 @@ internal static class SqlDialect
     private static readonly Regex Tokens = new Regex(@"'(?:[^']|'')*'|\[([^\]\r\n]*)\]|\b(\w+)\.dbo\.|\bdbo\.",
         RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 
+    private static readonly Regex TableFunctions = new Regex(@"'(?:[^']|'')*'|\b(FROM|JOIN)(\s+)(\w+(?:\.\w+)?)\s*\(([^()]*)\)",
+        RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
     /// <summary>
     /// db.dbo.name becomes db.name, dbo.name becomes name and [x] becomes `x`; text inside string
-    /// literals is left alone.
+    /// literals is left alone. A table-valued function in FROM or JOIN, "FROM f(args) alias",
+    /// which MariaDB does not have, is run first as the procedure f(args), which leaves its rows
+    /// in a temporary table of the same name: "CALL f(args); ... FROM f alias".
     /// </summary>
     internal static string Rewrite(string sql)
     {
         if (string.IsNullOrEmpty(sql))
             return sql;
-        return Tokens.Replace(sql, m =>
+        sql = Tokens.Replace(sql, m =>
         {
             if (m.Value[0] == '\'')
                 return m.Value;
@@ -79,5 +84,15 @@ internal static class SqlDialect
                 return m.Groups[2].Value + ".";
             return "";
         });
+        StringBuilder calls = new StringBuilder();
+        sql = TableFunctions.Replace(sql, m =>
+        {
+            if (m.Value[0] == '\'')
+                return m.Value;
+            string function = m.Groups[3].Value;
+            calls.Append("CALL ").Append(function).Append('(').Append(m.Groups[4].Value).Append("); ");
+            return m.Groups[1].Value + m.Groups[2].Value + function;
+        });
+        return calls.Length == 0 ? sql : calls + sql;
     }
 }

@@ -133,13 +133,13 @@ namespace PersonnelManagementBll.Personnel
 		}
 		public bool Update()
 		{	
-			return BaseTools.SqlClient.UpdateMethod(SqlClient.sqlCon,"spPersonnelAddressUpdate", new string[] {"@Housing","@Address","@PostCode","@HomePhone","@WorkPhone","@Fax","@Mobile","@E_Mail","@WebPage","@Criteria"}, new object[] {_Housing,_Address,_PostCode,_HomePhone,_WorkPhone,_Fax,_Mobile,_E_Mail,_WebPage,EditId[0]}, out EditId);
+			return BaseTools.SqlClient.UpdateMethod(SqlClient.sqlCon,"spPersonnelAddressUpdate", new string[] {"@Housing","@Address","@PostCode","@HomePhone","@WorkPhone","@Fax","@Mobile","@E_Mail","@WebPage","@Criteria"}, new object[] {_Housing,_Address,_PostCode,_HomePhone,_WorkPhone,_Fax,_Mobile,_E_Mail,_WebPage,EditId[0]}, ref EditId);
 		}
 		public bool Delete()
 		{
 			// Delete opens its own connection from the connection string instead of the shared
 			// sqlCon, so it does not take part in a transaction on sqlCon.
-			return BaseTools.SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,"spDelete", new string[] {"@TableName","@Criteria"}, new object[] {"tblPersonnelAddress",EditId[0]}, out EditId);   	
+			return BaseTools.SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,"spDelete", new string[] {"@TableName","@Criteria"}, new object[] {"tblPersonnelAddress",EditId[0]}, ref EditId);   	
 		}
 	}
 }

@@ -88,10 +88,10 @@ namespace PersonnelManagementBll.Statement
 
 				// The first query is Tables[0] (titles) and strQuery is Tables[1] (details); the
 				// relation below depends on that order.
-				PersonnelLoanCollection=BaseTools.SqlClient.setData(
+				PersonnelLoanCollection=BaseTools.SqlClient.setData(new string[]{
 					" Select * From dbPersonnel.dbo.vwPersonnelLoanTitle" +
 					"  Where PersonnelId="+MainKey +
-					" Order by PersonnelId, LoanId, ReceiptDate",strQuery);
+					" Order by PersonnelId, LoanId, ReceiptDate",strQuery});
 
 				// Each title row is matched to its details on PersonnelId, loan and ReceiptDate;
 				// adding the relation throws if a detail has no matching title.

@@ -115,7 +115,7 @@ namespace PersonnelManagementBll.TimeTable
 		}		
 		public bool Delete()
 		{
-			return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,"spGroupTimeTableSettingDelete", new string[] {"@Criteria"}, new object[] {EditId[0]},out EditId);   	
+			return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,"spGroupTimeTableSettingDelete", new string[] {"@Criteria"}, new object[] {EditId[0]},ref EditId);   	
 		}
 	}
 }

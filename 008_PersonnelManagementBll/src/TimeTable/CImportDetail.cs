@@ -105,7 +105,7 @@ namespace PersonnelManagementBll.TimeTable
 			// id of the mapping.
 			return BaseTools.SqlClient.MakeProcedure(sqlcom,"spImportTimeTableDetailInsert", new string[] {"@Id","@SubId","@Start","@Length","@Equal","@Format"}, new object[] {Id,subId,_Start,_Length,_EqualId,_Format});
 		}
-		public SqlCommand Delete(System.Data.SqlClient.SqlCommand sqlcom, long Id)
+		public SqlCommand Delete(SqlCommand sqlcom, long Id)
 		{
 			return BaseTools.SqlClient.MakeProcedure(sqlcom,"spDelete", new string[] {"@TableName","@Criteria"}, new object[] {"tblImportTimeTableDetail",Id});
 		}

@@ -63,12 +63,12 @@ namespace PersonnelManagementBll.TimeTable
 		/// </summary>
 		public CImportTitle Fetch(long Id)
 		{
-			System.Data.SqlClient.SqlCommand sqlCommand=new System.Data.SqlClient.SqlCommand("Select "+
+			SqlCommand sqlCommand=new SqlCommand("Select "+
 				" RunDate,ColumnSeparator,LineSeparator,FilePath"+
 				" From " +
 				" tblImportTimeTableTitle Where Id="+Id,
 				BaseTools.SqlClient.sqlCon);
-			System.Data.SqlClient.SqlDataReader sqlReader;
+			SqlDataReader sqlReader;
 			// The reader is opened before the try, so a failure here is not caught and the finally
 			// does not run.
 			sqlReader=sqlCommand.ExecuteReader();
@@ -85,7 +85,7 @@ namespace PersonnelManagementBll.TimeTable
 				}
 				return cfetcImportTitle;
 			}
-			catch (System.Data.SqlClient.SqlException se)
+			catch (SqlException se)
 			{
 				BaseTools.SqlClient.ExceptionMessage(se.Number,se.State);
 				return null;
@@ -95,17 +95,17 @@ namespace PersonnelManagementBll.TimeTable
 				sqlReader.Close();
 			}
 		}
-		public System.Data.SqlClient.SqlCommand Insert(System.Data.SqlClient.SqlCommand sqlcom,long Id)
+		public SqlCommand Insert(SqlCommand sqlcom,long Id)
 		{
 			// These builders only fill the shared command; the caller runs it, which lets several
 			// steps share one transaction.
 			return BaseTools.SqlClient.MakeProcedure(sqlcom,"spImportTimeTableTitleInsert", new string[] {"@Id","@RunDate","@ColumnSeparator","@LineSeparator" ,"@FilePath"}, new object[] {Id,_RunDate,_ColumnSeparator,_LineSeparator,_FilePath});
 		}
-		public System.Data.SqlClient.SqlCommand Update(System.Data.SqlClient.SqlCommand sqlcom, long Criteria)
+		public SqlCommand Update(SqlCommand sqlcom, long Criteria)
 		{
 			return BaseTools.SqlClient.MakeProcedure(sqlcom,"spImportTimeTableTitleUpdate", new string[] {"@RunDate","@ColumnSeparator","@LineSeparator","@FilePath","@Criteria"}, new object[] {_RunDate,_ColumnSeparator,_LineSeparator,_FilePath,Criteria});
 		}
-		public System.Data.SqlClient.SqlCommand Delete(System.Data.SqlClient.SqlCommand sqlcom, long Id)
+		public SqlCommand Delete(SqlCommand sqlcom, long Id)
 		{
 			// Deletes through the generic procedure by table name, so the name here must match the
 			// real table.

@@ -127,11 +127,11 @@ namespace PersonnelManagementBll.TimeTable
 		}
 		public bool Update()
 		{	
-			return BaseTools.SqlClient.UpdateMethod(SqlClient.sqlCon,"spPersonnelTimeTableSettingUpdate", new string[] {"@RunDate","@AdjustDate","@MonthlyWorkTimes","@DailyWorkTimes","@YearlyWorkMonths","@YearlyWorkDays","@YearlyWorkTimes","@YearlyWorkDeficitTimes","@Criteria1","@Criteria2"}, new object[] {_RunDate,BaseTools.Methods.setValue(_AdjustFromDate,null),_MonthlyWorkTimes,_DailyWorkTimes,_YearlyWorkMonths,_YearlyWorkDays,_YearlyWorkTimes,_YearlyWorkDeficitTimes,EditId[0],EditId[1]}, out EditId);  	
+			return BaseTools.SqlClient.UpdateMethod(SqlClient.sqlCon,"spPersonnelTimeTableSettingUpdate", new string[] {"@RunDate","@AdjustDate","@MonthlyWorkTimes","@DailyWorkTimes","@YearlyWorkMonths","@YearlyWorkDays","@YearlyWorkTimes","@YearlyWorkDeficitTimes","@Criteria1","@Criteria2"}, new object[] {_RunDate,BaseTools.Methods.setValue(_AdjustFromDate,null),_MonthlyWorkTimes,_DailyWorkTimes,_YearlyWorkMonths,_YearlyWorkDays,_YearlyWorkTimes,_YearlyWorkDeficitTimes,EditId[0],EditId[1]}, ref EditId);  	
 		}
 		public bool Delete()
 		{
-			return BaseTools.SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,"spPersonnelTimeTableSettingDelete", new string[] {"@Criteria1","@Criteria2"}, new object[] {EditId[0],EditId[1]}, out EditId);   	
+			return BaseTools.SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,"spPersonnelTimeTableSettingDelete", new string[] {"@Criteria1","@Criteria2"}, new object[] {EditId[0],EditId[1]}, ref EditId);   	
 		}
 	}
 }

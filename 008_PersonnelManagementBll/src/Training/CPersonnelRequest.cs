@@ -69,10 +69,9 @@ namespace PersonnelManagementBll.Training
 
             SqlCommand sqlCom = new SqlCommand(_SQL, sqlCon);
             sqlCom.Parameters.AddWithValue("@Department", EditId[0]);
-            // The date is passed as a short date string, so any time part of EditId[1] is dropped
-            // and the comparison with RequestDate depends on the server reading the local date
-            // format.
-            sqlCom.Parameters.AddWithValue("@RequestDate", Convert.ToDateTime(EditId[1]).ToShortDateString());
+            // The date is passed without its time part (as a date, not as a short date string,
+            // which MariaDB does not read in the local format).
+            sqlCom.Parameters.AddWithValue("@RequestDate", Convert.ToDateTime(EditId[1]).Date);
             sqlCom.Parameters.AddWithValue("@TrainingCourse", EditId[2]);
             // The caller must pass an open connection; the reader is closed here but the
             // connection is left as it was.

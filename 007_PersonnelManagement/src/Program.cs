@@ -1,0 +1,31 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+using BaseInformationManagementBll;
+using PersonnelManagementBll;
+
+namespace PersonnelManagement
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Reads the connection strings and the culture from PersonnelManagement.exe.config, then
+        /// runs the main window.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            PersonnelManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbPersonnel"].ConnectionString;
+            PersonnelManagementDatabase.ConnectionStringForDataCenter = ConfigurationManager.ConnectionStrings["dbPersonnelDataCenter"].ConnectionString;
+            BaseInformationManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbGeneralData"].ConnectionString;
+            CultureInfo culture = new CultureInfo(ConfigurationManager.AppSettings["Culture"] ?? "fa-IR");
+            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = culture;
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMain());
+        }
+    }
+}
