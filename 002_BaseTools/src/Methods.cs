@@ -35,9 +35,15 @@ namespace BaseTools
     {
 
         #region متغیر ها
+        /// <summary>
+        /// A screen's state: a new record or an edit. The screens name the two states in several
+        /// ways, which share their values.
+        /// </summary>
         public enum FunctionState
         {
-            New, Edit
+            New, Edit,
+            Insert = New, Add = New, insert = New,
+            Update = Edit, edit = Edit, update = Edit
         }
         public enum enumContextMenu
         {

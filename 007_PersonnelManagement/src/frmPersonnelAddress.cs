@@ -9,7 +9,6 @@ using System.Resources;
 using System.Reflection;
 using PersonnelManagementBll.Personnel;
 using BaseInformationManagementBll;
-using BaseTools.SqlClient;
 using General;
 using BaseTools;
 using Janus.Windows.GridEX;

@@ -3,7 +3,6 @@ using Stimulsoft.Report;
 
 using System.IO;
 using System.Windows.Forms;
-using DatabaseManager;
 using General;
 using BaseInformationManagementBll;
 
