@@ -53,7 +53,15 @@ public class SqlCommand : IDisposable
         if (CommandTimeout > 0)
             command.CommandTimeout = CommandTimeout;
         foreach (SqlParameter p in parameters)
-            command.Parameters.Add(p.Inner = new MySqlParameter(p.ParameterName, p.Value ?? DBNull.Value) { Direction = p.Direction });
+        {
+            p.Inner = new MySqlParameter(p.ParameterName, p.Value ?? DBNull.Value);
+            // An input value may go to a procedure's OUTPUT parameter, as SQL Server allows: an
+            // input parameter's direction is left unset, so MySqlConnector takes the procedure's
+            // own (IN, or INOUT for an OUT/INOUT one, whose value is then not copied back).
+            if (p.Direction != ParameterDirection.Input)
+                p.Inner.Direction = p.Direction;
+            command.Parameters.Add(p.Inner);
+        }
         return command;
     }
 

@@ -1,11 +1,9 @@
 using System;
 using System.Text;
 using System.Data.SqlClient;
-using PayManagementBll.Calculation;
 using BaseInformationManagementBll;
 using System.Data;
 using System.Windows.Forms;
-using PayManagementBll.MatterForAttention;
 using System.Resources;
 using System.Reflection;
 
