@@ -1528,23 +1528,33 @@ CREATE OR REPLACE VIEW vw_rptInsurance AS
      WHERE s.Insurer IS NOT NULL;
 
 -- The employee lines of the monthly tax list (COutput.EmployeeTaxInfo): one row a calculated person
--- and month, with the taxable parts of the month and its tax.
+-- and month, with the taxable parts of the month and its tax in whole rials, as the tax office's
+-- files take them. The tax files take one filter for this view, vwEmployeeInfo and (without its
+-- Date) vwEmployerTaxInfo: WorkshopCode is in all three.
 CREATE OR REPLACE VIEW vwEmployeeTaxInfo AS
     SELECT s.FilterId, s.PersonnelId, p.PersonnelNumber, p.Name, p.LastName, p.NationalNumber, s.Date, s.Workshop,
-           s.YearlyWorkMonths, s.EmploymentDate, s.ContractEndDate, s.LeavingWorkDate, a.WorkCondition AS workCondition,
-           s.TaxableContinuum, s.TaxablePayUp, s.TaxableTimesTables, s.TaxableNonContinuum, s.TaxableIncome, s.Tax
+           w.WorkshopCode, s.YearlyWorkMonths, s.EmploymentDate, s.ContractEndDate, s.LeavingWorkDate,
+           a.WorkCondition AS workCondition, CAST(s.TaxableContinuum AS DECIMAL(19,0)) AS TaxableContinuum,
+           CAST(s.TaxablePayUp AS DECIMAL(19,0)) AS TaxablePayUp, CAST(s.TaxableTimesTables AS DECIMAL(19,0)) AS TaxableTimesTables,
+           CAST(s.TaxableNonContinuum AS DECIMAL(19,0)) AS TaxableNonContinuum,
+           CAST(s.TaxableIncome AS DECIMAL(19,0)) AS TaxableIncome, CAST(s.Tax AS DECIMAL(19,0)) AS Tax
       FROM tblCalculationSummary s
       JOIN dbPersonnel.tblPersonnel p ON p.Id = s.PersonnelId
-      LEFT JOIN dbPersonnel.tblPersonnelAdditional a ON a.PersonnelId = s.PersonnelId;
+      LEFT JOIN dbPersonnel.tblPersonnelAdditional a ON a.PersonnelId = s.PersonnelId
+      LEFT JOIN dbGeneralData.tblWorkshop w ON w.Id = s.Workshop;
 
 -- The employer lines of the tax files (COutput.EmployerTaxInfo, TBKarfarma): one row a workshop
--- with its employer's tax details (tblEmployerTaxInfo).
+-- with its employer's tax details (tblEmployerTaxInfo). TBKarfarma's names: Noemoadi the kind of
+-- taxpayer (the category's CompanyType), Mellicode the employer's national number (the first
+-- signatory's), ShobeNo the workshop code, Economycode the economic code (TIN); Nationalcode, a
+-- company's national id, is not kept.
 CREATE OR REPLACE VIEW vwEmployerTaxInfo AS
     SELECT e.Workshop, w.WorkshopCode, w.Description AS WorkshopName, e.TFN, cc.CompanyType, cc.Description AS CompanyCategory,
            IFNULL(e.Name, w.EmployerName) AS Name, e.Family, e.TIN, e.PostCode, e.Telephone, IFNULL(e.Address, w.Address) AS Address,
            e.CodeHozeh, e.SignatoryNationalNumber1 AS signatoryNationalNumber1, e.SignatoryName1, e.SignatoryLastName1,
            e.SignatoryPosition1, e.SignatoryNationalNumber2 AS signatoryNationalNumber2, e.SignatoryName2,
-           e.SignatoryLastName2, e.SignatoryPosition2
+           e.SignatoryLastName2, e.SignatoryPosition2, cc.CompanyType AS Noemoadi, CAST(NULL AS CHAR(11)) AS Nationalcode,
+           e.SignatoryNationalNumber1 AS Mellicode, w.WorkshopCode AS ShobeNo, e.TIN AS Economycode
       FROM tblEmployerTaxInfo e
       JOIN dbGeneralData.tblWorkshop w ON w.Id = e.Workshop
       LEFT JOIN dbGeneralData.tblCompanyCategory cc ON cc.Id = e.CompanyCategory;
@@ -1558,7 +1568,8 @@ CREATE OR REPLACE VIEW vwEmployeeInfo AS
              WHERE e.PersonnelId = s.PersonnelId AND e.Assessment = 1 LIMIT 1) AS CertificateId,
            po.Description AS Position, s.Insurer AS InsuranceId, o.Description AS Insurance, s.InsuranceNumber,
            ad.PostCode, ad.Address, s.EmploymentDate, s.Employment AS EmploymentId, w.Description AS Workshop,
-           a.WorkCondition AS workCondition, s.Contract, s.LeavingWorkDate, a.Bodily, ad.Mobile, ad.E_Mail AS E_mail
+           w.WorkshopCode, a.WorkCondition AS workCondition, s.Contract, s.LeavingWorkDate, a.Bodily, ad.Mobile,
+           ad.E_Mail AS E_mail
       FROM tblCalculationSummary s
       JOIN dbPersonnel.tblPersonnel p ON p.Id = s.PersonnelId
       LEFT JOIN dbPersonnel.tblPersonnelAdditional a ON a.PersonnelId = s.PersonnelId

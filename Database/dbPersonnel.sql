@@ -1850,3 +1850,286 @@ END$$
 
 DELIMITER ;
 
+
+-- ---------------------------------------------------------------------------------------------
+-- PersonnelManagement's reports (frmReports): each report of its tree reads one view (or table)
+-- and offers the fields of its own filter group. BaseTools.Report selects the shown fields of the
+-- view by their names (Field), under the conditions of the report's rows; a lookup field
+-- (FieldType 2) holds an Id and is shown as the Description of its TableName. Each view carries
+-- the person's number and name beside the rows of its area, with the lookups as their text.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE OR REPLACE VIEW vw_rptPersonnel AS
+    SELECT p.Id, p.PersonnelNumber, p.Name, p.LastName, p.FatherName, p.IdentificationNumber, p.NationalNumber,
+           p.BirthDate, bc.Description AS BirthPlace, p.BirthDepartment, ic.Description AS IssuePlace, p.IssueDate,
+           x.Description AS Sex, r.Description AS Religion, n.Description AS Nationality, m.Description AS Marriage,
+           p.MarriageDate, t.FarsiPersonnelStatus AS PersonnelStatus
+      FROM tblPersonnel p
+      JOIN vwPersonnelTitle t ON t.Id = p.Id
+      LEFT JOIN dbGeneralData.tblCity bc ON bc.Id = p.BirthPlace
+      LEFT JOIN dbGeneralData.tblCity ic ON ic.Id = p.IssuePlace
+      LEFT JOIN dbGeneralData.tblSex x ON x.Id = p.Sex
+      LEFT JOIN dbGeneralData.tblReligion r ON r.Id = p.Religion
+      LEFT JOIN dbGeneralData.tblNationality n ON n.Id = p.Nationality
+      LEFT JOIN dbGeneralData.tblMarriage m ON m.Id = p.Marriage;
+
+CREATE OR REPLACE VIEW vw_rptPersonnelAdditional AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, hc.Description AS HairColor, ec.Description AS EyeColor,
+           sc.Description AS SkinColor, ph.Description AS Physical, b.Description AS Bodily, a.Weight, a.Tall,
+           ml.Description AS Military, a.MilitaryPlace, a.MilitaryDuration, a.GuaranteeName, a.GuaranteeLastName,
+           a.GuaranteeValue, a.PassPortNumber, a.DrivingCertificateNo, l.Description AS Language
+      FROM tblPersonnelAdditional a
+      JOIN tblPersonnel p ON p.Id = a.PersonnelId
+      LEFT JOIN dbGeneralData.tblColor hc ON hc.Id = a.HairColor
+      LEFT JOIN dbGeneralData.tblColor ec ON ec.Id = a.EyeColor
+      LEFT JOIN dbGeneralData.tblColor sc ON sc.Id = a.SkinColor
+      LEFT JOIN dbGeneralData.tblPhysical ph ON ph.Id = a.Physical
+      LEFT JOIN dbGeneralData.tblBodily b ON b.Id = a.Bodily
+      LEFT JOIN dbGeneralData.tblMilitary ml ON ml.Id = a.Military
+      LEFT JOIN dbGeneralData.tblLanguage l ON l.Id = a.Language;
+
+CREATE OR REPLACE VIEW vw_rptPersonnelAddress AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, h.Description AS Housing, a.Address, a.PostCode, a.HomePhone,
+           a.WorkPhone, a.Fax, a.Mobile, a.E_Mail, a.WebPage
+      FROM tblPersonnelAddress a
+      JOIN tblPersonnel p ON p.Id = a.PersonnelId
+      LEFT JOIN dbGeneralData.tblHousing h ON h.Id = a.Housing;
+
+CREATE OR REPLACE VIEW vw_rptEducation AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, i.Description AS Institute, e.InstituteName,
+           c.Description AS InstitutePlace, ce.Description AS Certificate, co.Description AS Course, e.StartDate,
+           e.EndDate, e.Average, e.Assessment
+      FROM tblPersonnelEducation e
+      JOIN tblPersonnel p ON p.Id = e.PersonnelId
+      LEFT JOIN dbGeneralData.tblInstitute i ON i.Id = e.Institute
+      LEFT JOIN dbGeneralData.tblCity c ON c.Id = e.InstitutePlace
+      LEFT JOIN dbGeneralData.tblCertificate ce ON ce.Id = e.Certificate
+      LEFT JOIN dbGeneralData.tblCourse co ON co.Id = e.Course;
+
+CREATE OR REPLACE VIEW vw_rptJobHistory AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, j.CompanyName, j.CompanyPhone, po.Description AS Position,
+           em.Description AS Employment, j.StartDate, j.EndDate, j.DayOfHistory, j.DayOfInsurance, j.LeaveReason
+      FROM tblPersonnelJobHistory j
+      JOIN tblPersonnel p ON p.Id = j.PersonnelId
+      LEFT JOIN dbGeneralData.tblPosition po ON po.Id = j.Position
+      LEFT JOIN dbGeneralData.tblEmployment em ON em.Id = j.Employment;
+
+CREATE OR REPLACE VIEW vw_rptRelation AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, rl.Description AS Relation, r.Name AS RelationName,
+           r.LastName AS RelationLastName, r.NationalNumber AS RelationNationalNumber, r.BirthDate AS RelationBirthDate,
+           x.Description AS RelationSex, r.Job AS RelationJob, r.Sponsor, r.Child
+      FROM tblPersonnelRelation r
+      JOIN tblPersonnel p ON p.Id = r.PersonnelId
+      LEFT JOIN dbGeneralData.tblRelationship rl ON rl.Id = r.Relation
+      LEFT JOIN dbGeneralData.tblSex x ON x.Id = r.Sex;
+
+CREATE OR REPLACE VIEW vw_rptInterview AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, i.InterviewerName, i.InterviewerLastName, i.InterviewDate, i.Opinion
+      FROM tblPersonnelInterview i
+      JOIN tblPersonnel p ON p.Id = i.PersonnelId;
+
+-- The employment statements (the template EmploymentStatement.mrt reads every column).
+CREATE OR REPLACE VIEW vw_rptEmploymentStatement AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, p.FatherName, p.IdentificationNumber, p.NationalNumber,
+           s.StatementNumber, s.IssueDate, s.StatementDescription, em.Description AS Employment, s.EmploymentDate,
+           po.Description AS Position, jb.Description AS Job, s.RunDate, st.FarsiDescription AS PersonnelStatus
+      FROM tblPersonnelStatement s
+      JOIN tblPersonnel p ON p.Id = s.PersonnelId
+      LEFT JOIN dbGeneralData.tblEmployment em ON em.Id = s.Employment
+      LEFT JOIN dbGeneralData.tblPosition po ON po.Id = s.Position
+      LEFT JOIN dbGeneralData.tblJob jb ON jb.Id = s.Job
+      LEFT JOIN dbGeneralData.tblStatus st ON st.Id = s.PersonnelStatus;
+
+CREATE OR REPLACE VIEW vw_rptInsurance AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, o.Description AS Insurance, i.RunDate, i.InsuranceNumber,
+           i.Number, st.FarsiDescription AS InsuranceStatus, i.MainInsurance
+      FROM tblPersonnelInsurance i
+      JOIN tblPersonnel p ON p.Id = i.PersonnelId
+      LEFT JOIN dbGeneralData.tblOrganizations o ON o.Id = i.Insurance
+      LEFT JOIN dbGeneralData.tblStatus st ON st.Id = i.InsuranceStatus;
+
+-- A loan with its pay item's latest text and the remainder after its latest payment.
+CREATE OR REPLACE VIEW vw_rptLoan AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName,
+           (SELECT pi.Description FROM dbGeneralData.tblPayItems pi WHERE pi.Id = l.Loan ORDER BY pi.RunDate DESC LIMIT 1) AS Loan,
+           l.ReceiptDate, l.LoanAmount, l.LoanNumber,
+           (SELECT d.LoanRemainder FROM tblPersonnelLoanDetail d WHERE d.PersonnelId = l.PersonnelId AND d.Loan = l.Loan
+               AND d.ReceiptDate = l.ReceiptDate ORDER BY d.RunDate DESC LIMIT 1) AS LoanRemainder
+      FROM tblPersonnelLoan l
+      JOIN tblPersonnel p ON p.Id = l.PersonnelId;
+
+-- The times of a month, with the daily work time of the person's latest setting up to that month
+-- (the report of the times adds DailyWorkTimes to its fields).
+CREATE OR REPLACE VIEW vw_rptTimeTable AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, t.RunDate, t.AdjustDate,
+           (SELECT pi.Description FROM dbGeneralData.tblPayItems pi WHERE pi.Id = t.PayItem ORDER BY pi.RunDate DESC LIMIT 1) AS PayItem,
+           t.Time,
+           (SELECT s.DailyWorkTimes FROM tblPersonnelTimeTableSetting s WHERE s.PersonnelId = t.PersonnelId
+               AND s.RunDate <= t.RunDate ORDER BY s.RunDate DESC LIMIT 1) AS DailyWorkTimes
+      FROM tblPersonnelTimeTable t
+      JOIN tblPersonnel p ON p.Id = t.PersonnelId;
+
+CREATE OR REPLACE VIEW vw_rptTimeTableSetting AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, s.RunDate, s.AdjustDate, s.MonthlyWorkTimes, s.DailyWorkTimes,
+           s.YearlyWorkMonths, s.YearlyWorkDays, s.YearlyWorkTimes, s.YearlyWorkDeficitTimes
+      FROM tblPersonnelTimeTableSetting s
+      JOIN tblPersonnel p ON p.Id = s.PersonnelId;
+
+CREATE OR REPLACE VIEW vw_rptTraining AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, tc.Description AS TrainingCourse, t.InstituteName, t.StartDate,
+           pt.Evaluation, pt.Mark, pt.GraduationDate, pt.Tuition, pt.MissionValue, pt.TransportValue
+      FROM tblPersonnelTraining pt
+      JOIN tblPersonnel p ON p.Id = pt.PersonnelId
+      JOIN tblTraining t ON t.Id = pt.Training
+      LEFT JOIN dbGeneralData.tblTrainingCourse tc ON tc.Id = t.TrainingCourse;
+
+CREATE OR REPLACE VIEW vw_rptTrainingRequest AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, r.Department, r.RequestDate, r.RequestNumber,
+           tc.Description AS TrainingCourse
+      FROM tblTrainingRequest r
+      JOIN tblPersonnel p ON p.Id = r.PersonnelId
+      LEFT JOIN dbGeneralData.tblTrainingCourse tc ON tc.Id = r.TrainingCourse;
+
+CREATE OR REPLACE VIEW vw_rptMedicalHistory AS
+    SELECT p.PersonnelNumber, p.Name, p.LastName, mh.Description AS MedicalHistory, m.Comment
+      FROM tblPersonnelMedicalHistory m
+      JOIN tblPersonnel p ON p.Id = m.PersonnelId
+      LEFT JOIN dbGeneralData.tblMedicalHistory mh ON mh.Id = m.MedicalHistory;
+
+-- The fields of each report's filter group, columns of its view: 6 and 11 the personnel, 25 their
+-- additional details, 24 addresses, 7 education, 8 job history, 9 relatives, 10 interviews, 27
+-- employment statements, 12 insurance, 13 loans, 14 times, 15 time settings, 26 training needs
+-- (tblTrainingNeeds), 18 training courses (tblTraining), 19 the people's training, 20 training
+-- requests, 23 medical history. FieldType: 1 text, 3 date, 4 number, 2 lookup of TableName.
+INSERT IGNORE INTO tblFilterFields (FilterGroup, Id, Field, Description, FarsiDescription, FieldType, TableName, HasFarsiField) VALUES
+    (6, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (6, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (6, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (6, 4, 'FatherName', 'Father Name', 'نام پدر', 1, NULL, FALSE),
+    (6, 5, 'IdentificationNumber', 'Identification Number', 'شماره شناسنامه', 1, NULL, FALSE),
+    (6, 6, 'NationalNumber', 'National Number', 'کد ملی', 1, NULL, FALSE),
+    (6, 7, 'BirthDate', 'Birth Date', 'تاریخ تولد', 3, NULL, FALSE),
+    (6, 8, 'BirthPlace', 'Birth Place', 'محل تولد', 1, NULL, FALSE),
+    (6, 9, 'IssuePlace', 'Issue Place', 'محل صدور', 1, NULL, FALSE),
+    (6, 10, 'Sex', 'Sex', 'جنسیت', 1, NULL, FALSE),
+    (6, 11, 'Religion', 'Religion', 'دین', 1, NULL, FALSE),
+    (6, 12, 'Nationality', 'Nationality', 'ملیت', 1, NULL, FALSE),
+    (6, 13, 'Marriage', 'Marriage', 'وضعیت تاهل', 1, NULL, FALSE),
+    (6, 14, 'PersonnelStatus', 'Personnel Status', 'وضعیت پرسنل', 1, NULL, FALSE),
+    (11, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (11, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (11, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (11, 4, 'NationalNumber', 'National Number', 'کد ملی', 1, NULL, FALSE),
+    (11, 5, 'PersonnelStatus', 'Personnel Status', 'وضعیت پرسنل', 1, NULL, FALSE),
+    (25, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (25, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (25, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (25, 4, 'HairColor', 'Hair Color', 'رنگ مو', 1, NULL, FALSE),
+    (25, 5, 'EyeColor', 'Eye Color', 'رنگ چشم', 1, NULL, FALSE),
+    (25, 6, 'Weight', 'Weight', 'وزن', 4, NULL, FALSE),
+    (25, 7, 'Tall', 'Tall', 'قد', 4, NULL, FALSE),
+    (25, 8, 'Military', 'Military', 'وضعیت نظام وظیفه', 1, NULL, FALSE),
+    (25, 9, 'GuaranteeName', 'Guarantee Name', 'نام ضامن', 1, NULL, FALSE),
+    (25, 10, 'GuaranteeValue', 'Guarantee Value', 'مبلغ ضمانت', 4, NULL, FALSE),
+    (25, 11, 'PassPortNumber', 'PassPort Number', 'شماره گذرنامه', 1, NULL, FALSE),
+    (25, 12, 'Language', 'Language', 'زبان', 1, NULL, FALSE),
+    (24, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (24, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (24, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (24, 4, 'Housing', 'Housing', 'وضعیت مسکن', 1, NULL, FALSE),
+    (24, 5, 'Address', 'Address', 'نشانی', 1, NULL, FALSE),
+    (24, 6, 'PostCode', 'Post Code', 'کد پستی', 1, NULL, FALSE),
+    (24, 7, 'HomePhone', 'Home Phone', 'تلفن منزل', 1, NULL, FALSE),
+    (24, 8, 'Mobile', 'Mobile', 'تلفن همراه', 1, NULL, FALSE),
+    (24, 9, 'E_Mail', 'E-Mail', 'پست الکترونیکی', 1, NULL, FALSE),
+    (7, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (7, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (7, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (7, 4, 'Institute', 'Institute', 'موسسه', 1, NULL, FALSE),
+    (7, 5, 'Certificate', 'Certificate', 'مدرک', 1, NULL, FALSE),
+    (7, 6, 'Course', 'Course', 'رشته', 1, NULL, FALSE),
+    (7, 7, 'EndDate', 'End Date', 'تاریخ پایان', 3, NULL, FALSE),
+    (7, 8, 'Average', 'Average', 'معدل', 4, NULL, FALSE),
+    (8, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (8, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (8, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (8, 4, 'CompanyName', 'Company Name', 'نام شرکت', 1, NULL, FALSE),
+    (8, 5, 'Position', 'Position', 'سمت', 1, NULL, FALSE),
+    (8, 6, 'Employment', 'Employment', 'نوع استخدام', 1, NULL, FALSE),
+    (8, 7, 'StartDate', 'Start Date', 'تاریخ شروع', 3, NULL, FALSE),
+    (8, 8, 'EndDate', 'End Date', 'تاریخ پایان', 3, NULL, FALSE),
+    (8, 9, 'DayOfHistory', 'Day Of History', 'روز سابقه', 4, NULL, FALSE),
+    (8, 10, 'DayOfInsurance', 'Day Of Insurance', 'روز بیمه', 4, NULL, FALSE),
+    (9, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (9, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (9, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (9, 4, 'Relation', 'Relation', 'نسبت', 1, NULL, FALSE),
+    (9, 5, 'RelationName', 'Relative''s Name', 'نام بستگان', 1, NULL, FALSE),
+    (9, 6, 'RelationLastName', 'Relative''s Last Name', 'نام خانوادگی بستگان', 1, NULL, FALSE),
+    (9, 7, 'RelationBirthDate', 'Relative''s Birth Date', 'تاریخ تولد بستگان', 3, NULL, FALSE),
+    (9, 8, 'RelationJob', 'Relative''s Job', 'شغل بستگان', 1, NULL, FALSE),
+    (10, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (10, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (10, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (10, 4, 'InterviewerName', 'Interviewer Name', 'نام مصاحبه‌گر', 1, NULL, FALSE),
+    (10, 5, 'InterviewerLastName', 'Interviewer Last Name', 'نام خانوادگی مصاحبه‌گر', 1, NULL, FALSE),
+    (10, 6, 'InterviewDate', 'Interview Date', 'تاریخ مصاحبه', 3, NULL, FALSE),
+    (10, 7, 'Opinion', 'Opinion', 'نظر', 1, NULL, FALSE),
+    (27, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (27, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (27, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (27, 4, 'StatementNumber', 'Statement Number', 'شماره حکم', 1, NULL, FALSE),
+    (27, 5, 'RunDate', 'Run Date', 'تاریخ اجرا', 3, NULL, FALSE),
+    (12, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (12, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (12, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (12, 4, 'Insurance', 'Insurance', 'بیمه', 1, NULL, FALSE),
+    (12, 5, 'RunDate', 'Run Date', 'تاریخ اجرا', 3, NULL, FALSE),
+    (12, 6, 'InsuranceNumber', 'Insurance Number', 'شماره بیمه', 1, NULL, FALSE),
+    (12, 7, 'Number', 'Number', 'تعداد', 4, NULL, FALSE),
+    (12, 8, 'InsuranceStatus', 'Insurance Status', 'وضعیت بیمه', 1, NULL, FALSE),
+    (13, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (13, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (13, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (13, 4, 'Loan', 'Loan', 'وام', 1, NULL, FALSE),
+    (13, 5, 'ReceiptDate', 'Receipt Date', 'تاریخ دریافت', 3, NULL, FALSE),
+    (13, 6, 'LoanAmount', 'Loan Amount', 'مبلغ وام', 4, NULL, FALSE),
+    (13, 7, 'LoanRemainder', 'Loan Remainder', 'مانده وام', 4, NULL, FALSE),
+    (14, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (14, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (14, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (14, 4, 'RunDate', 'Run Date', 'تاریخ اجرا', 3, NULL, FALSE),
+    (14, 5, 'PayItem', 'Time Item', 'عامل کارکرد', 1, NULL, FALSE),
+    (14, 6, 'Time', 'Time', 'زمان', 1, NULL, FALSE),
+    (15, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (15, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (15, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (15, 4, 'RunDate', 'Run Date', 'تاریخ اجرا', 3, NULL, FALSE),
+    (15, 5, 'MonthlyWorkTimes', 'Monthly Work Times', 'ساعت کار ماهانه', 1, NULL, FALSE),
+    (15, 6, 'DailyWorkTimes', 'Daily Work Times', 'ساعت کار روزانه', 1, NULL, FALSE),
+    (26, 1, 'Position', 'Position', 'سمت', 2, 'dbGeneralData.dbo.tblPosition', FALSE),
+    (26, 2, 'TrainingCourse', 'Training Course', 'دوره آموزشی', 2, 'dbGeneralData.dbo.tblTrainingCourse', FALSE),
+    (18, 1, 'TrainingCourse', 'Training Course', 'دوره آموزشی', 2, 'dbGeneralData.dbo.tblTrainingCourse', FALSE),
+    (18, 2, 'Institute', 'Institute', 'موسسه', 2, 'dbGeneralData.dbo.tblInstitute', FALSE),
+    (18, 3, 'InstituteName', 'Institute Name', 'نام موسسه', 1, NULL, FALSE),
+    (18, 4, 'StartDate', 'Start Date', 'تاریخ شروع', 3, NULL, FALSE),
+    (18, 5, 'EndDate', 'End Date', 'تاریخ پایان', 3, NULL, FALSE),
+    (18, 6, 'Teacher', 'Teacher', 'مدرس', 1, NULL, FALSE),
+    (18, 7, 'Tuition', 'Tuition', 'شهریه', 4, NULL, FALSE),
+    (19, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (19, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (19, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (19, 4, 'TrainingCourse', 'Training Course', 'دوره آموزشی', 1, NULL, FALSE),
+    (19, 5, 'Evaluation', 'Evaluation', 'ارزیابی', 1, NULL, FALSE),
+    (19, 6, 'Mark', 'Mark', 'نمره', 4, NULL, FALSE),
+    (19, 7, 'Tuition', 'Tuition', 'شهریه', 4, NULL, FALSE),
+    (20, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (20, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (20, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (20, 4, 'RequestDate', 'Request Date', 'تاریخ درخواست', 3, NULL, FALSE),
+    (20, 5, 'TrainingCourse', 'Training Course', 'دوره آموزشی', 1, NULL, FALSE),
+    (23, 1, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 4, NULL, FALSE),
+    (23, 2, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (23, 3, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (23, 4, 'MedicalHistory', 'Medical History', 'سابقه پزشکی', 1, NULL, FALSE),
+    (23, 5, 'Comment', 'Comment', 'توضیحات', 1, NULL, FALSE);

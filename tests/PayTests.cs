@@ -30,7 +30,7 @@ namespace Payroll.Tests
         private static readonly string Pay = Database.ConnectionString("dbPay");
 
         /// <summary>1403/05/01, the month the calculation tests pay.</summary>
-        private static readonly DateTime Month = new DateTime(2024, 7, 22);
+        internal static readonly DateTime Month = new DateTime(2024, 7, 22);
 
         /// <summary>1403/01/01, the seeded settings row and the tests' statements and settings.</summary>
         private static readonly DateTime YearStart = new DateTime(2024, 3, 20);
@@ -41,13 +41,13 @@ namespace Payroll.Tests
             PayManagementDatabase.ConnectionString = Pay;
         }
 
-        private static string People(params long[] numbers)
+        internal static string People(params long[] numbers)
         {
             return "(Select Id From dbPersonnel.tblPersonnel Where PersonnelNumber In (" + string.Join(",", numbers) + "))";
         }
 
         /// <summary>Removes the people of these numbers, their pay rows and the tests' titles.</summary>
-        private static void Clean(string titles, params long[] numbers)
+        internal static void Clean(string titles, params long[] numbers)
         {
             Database.Execute("dbPay", "Delete From tblGroupTitle Where Description Like '" + titles + "%'");
             foreach (string table in new[] { "tblCalculation", "tblCalculationSummary", "tblRounding", "tblCalculationWarning",
@@ -62,7 +62,7 @@ namespace Payroll.Tests
             Database.Execute("dbPersonnel", "Delete From tblPersonnel Where PersonnelNumber In (" + string.Join(",", numbers) + ")");
         }
 
-        private static object Scalar(string database, string sql)
+        internal static object Scalar(string database, string sql)
         {
             using (SqlConnection con = new SqlConnection(Database.ConnectionString(database)))
             {
@@ -84,7 +84,7 @@ namespace Payroll.Tests
         /// setting (192 monthly hours) and a main social-security insurance from then on; the shared
         /// connection is open on dbPersonnel.
         /// </summary>
-        private static string AddPerson(long number, string lastName, bool statement, bool setting, bool insured, params string[] items)
+        internal static string AddPerson(long number, string lastName, bool statement, bool setting, bool insured, params string[] items)
         {
             Assert.True(new CPersonnel { PersonnelNumber = number.ToString(), Name = "کارمند " + number, LastName = lastName, Sex = "1" }.Insert());
             string id = Convert.ToString(Scalar("dbPersonnel", "Select Id From tblPersonnel Where PersonnelNumber = " + number));
@@ -112,7 +112,7 @@ namespace Payroll.Tests
         }
 
         /// <summary>The pay month of every settings row, and the 1403 row's figures as seeded.</summary>
-        private static void SetMonth(DateTime month)
+        internal static void SetMonth(DateTime month)
         {
             Database.Execute("dbPay", "Update tblSystemSetting Set SystemDate = '" + month.ToString("yyyy-MM-dd") + "'");
             Database.Execute("dbPay", "Update tblSystemSetting Set TaxCalculation = 0, TaxExemption = 120000000, EmployeeInsuranceRate = 7, " +
@@ -124,7 +124,7 @@ namespace Payroll.Tests
             CSystemSetting.SystemDate = month;
         }
 
-        private static DateTime SystemDate()
+        internal static DateTime SystemDate()
         {
             return Convert.ToDateTime(Scalar("dbPay", "Select Max(SystemDate) From tblSystemSetting"));
         }
@@ -141,6 +141,61 @@ namespace Payroll.Tests
         private static decimal Value(DataRow row, string column)
         {
             return Convert.ToDecimal(row[column]);
+        }
+
+        /// <summary>
+        /// The month of the test below for two people of these numbers and last name, in a workshop when
+        /// one is named: A (base pay 150,000,000, housing 9,000,000, child allowance 7,000,000, 10 hours
+        /// of overtime, a loan instalment of 2,500,000) and B (base pay 80,000,000, food allowance
+        /// 14,000,000, one day of absence), calculated under this title. The caller has set the pay month
+        /// (SetMonth(Month)) and puts it back.
+        /// </summary>
+        internal static CCalculation CalculateTwoPeople(string title, string lastName, long numberA, long numberB, string workshop,
+            out string a, out string b, out string filterId)
+        {
+            Clean(title, numberA, numberB);
+            BaseClient.OpenConnection(Personnel);
+            try
+            {
+                a = AddPerson(numberA, lastName, true, true, true, "1:150000000", "3:9000000", "5:7000000");
+                b = AddPerson(numberB, lastName, true, true, true, "1:80000000", "4:14000000");
+                CPersonnelTimesTables times = new CPersonnelTimesTables { PersonnelId = a, RunDate = Month };
+                times.cPersonnelTimes.Add(new CPersonnelTimes { AdjustDate = Month, PayItem = "21", Time = "00:010:00" });
+                Assert.True(times.Insert());
+                times = new CPersonnelTimesTables { PersonnelId = b, RunDate = Month };
+                times.cPersonnelTimes.Add(new CPersonnelTimes { AdjustDate = Month, PayItem = "31", Time = "01:000:00" });
+                Assert.True(times.Insert());
+                Assert.True(new CPersonnelLoan
+                {
+                    PersonnelId = a, Loan = "41", LoanAmount = "30000000", LoanRemainder = "30000000", PaymentValue = "2500000",
+                    PaymentCount = "12", LoanNumber = "۹۶۰۰۱", ReceiptDate = new DateTime(2024, 6, 21), RunDate = new DateTime(2024, 6, 21), LoanStatus = "1"
+                }.Insert());
+            }
+            finally
+            {
+                BaseClient.CloseConnection();
+            }
+            if (workshop != null)
+                Database.Execute("dbPersonnel", "Update tblPersonnelStatement Set Workshop = " + workshop + " Where PersonnelId In (" + a + ", " + b + ")");
+
+            CCalculation calculation = NewCalculation(title, lastName);
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                BaseClient.OpenConnection(Pay);
+                try
+                {
+                    Assert.True(calculation.Calculation());
+                    Assert.Empty(boxes.Texts);
+                    Assert.Equal(2, calculation.StatementCount);
+                    filterId = Convert.ToString(Scalar("dbPay", "Select Id From tblGroupTitle Where GroupType = 3 And Description = '" + title + "'"));
+                    Assert.Equal(Month, calculation.dateFetch(Convert.ToInt64(filterId)));
+                }
+                finally
+                {
+                    BaseClient.CloseConnection();
+                }
+            }
+            return calculation;
         }
 
         /// <summary>
@@ -173,52 +228,12 @@ namespace Payroll.Tests
         public void MonthOfTwoPeopleGivesTheirNetPayInsuranceAndTaxAndIsDeleted()
         {
             const string title = "محاسبه آزمون ۹۶۰۰۱";
-            Clean(title, 960011, 960012);
             DateTime saved = SystemDate();
             SetMonth(Month);
-            string a, b;
-            BaseClient.OpenConnection(Personnel);
             try
             {
-                a = AddPerson(960011, "آزمون۹۶۰۰۱", true, true, true, "1:150000000", "3:9000000", "5:7000000");
-                b = AddPerson(960012, "آزمون۹۶۰۰۱", true, true, true, "1:80000000", "4:14000000");
-                CPersonnelTimesTables times = new CPersonnelTimesTables { PersonnelId = a, RunDate = Month };
-                times.cPersonnelTimes.Add(new CPersonnelTimes { AdjustDate = Month, PayItem = "21", Time = "00:010:00" });
-                Assert.True(times.Insert());
-                times = new CPersonnelTimesTables { PersonnelId = b, RunDate = Month };
-                times.cPersonnelTimes.Add(new CPersonnelTimes { AdjustDate = Month, PayItem = "31", Time = "01:000:00" });
-                Assert.True(times.Insert());
-                Assert.True(new CPersonnelLoan
-                {
-                    PersonnelId = a, Loan = "41", LoanAmount = "30000000", LoanRemainder = "30000000", PaymentValue = "2500000",
-                    PaymentCount = "12", LoanNumber = "۹۶۰۰۱", ReceiptDate = new DateTime(2024, 6, 21), RunDate = new DateTime(2024, 6, 21), LoanStatus = "1"
-                }.Insert());
-            }
-            finally
-            {
-                BaseClient.CloseConnection();
-            }
-
-            CCalculation calculation = NewCalculation(title, "آزمون۹۶۰۰۱");
-            string filterId;
-            try
-            {
-                using (MessageBoxes boxes = new MessageBoxes())
-                {
-                    BaseClient.OpenConnection(Pay);
-                    try
-                    {
-                        Assert.True(calculation.Calculation());
-                        Assert.Empty(boxes.Texts);
-                        Assert.Equal(2, calculation.StatementCount);
-                        filterId = Convert.ToString(Scalar("dbPay", "Select Id From tblGroupTitle Where GroupType = 3 And Description = '" + title + "'"));
-                        Assert.Equal(Month, calculation.dateFetch(Convert.ToInt64(filterId)));
-                    }
-                    finally
-                    {
-                        BaseClient.CloseConnection();
-                    }
-                }
+                string a, b, filterId;
+                CCalculation calculation = CalculateTwoPeople(title, "آزمون۹۶۰۰۱", 960011, 960012, null, out a, out b, out filterId);
 
                 string summary = "Select * From tblCalculationSummary Where FilterId = " + filterId + " And PersonnelId = ";
                 DataRow ra = Row(summary + a), rb = Row(summary + b);

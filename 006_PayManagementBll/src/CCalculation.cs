@@ -330,7 +330,7 @@ namespace PayManagementBll
             {
                 //---------------بازگرداندن  تغییرات در صورت بروز خطا---
                 sqlCom.Transaction.Rollback();
-                BaseTools.SqlClient.ExceptionMessage(exp.Number);
+                BaseTools.SqlClient.ExceptionMessage(exp.Number, exp.State);
                 return false;
             }
             finally

@@ -21,6 +21,10 @@ namespace PersonnelManagement
             PersonnelManagementDatabase.ConnectionStringForDataCenter = ConfigurationManager.ConnectionStrings["dbPersonnelDataCenter"].ConnectionString;
             BaseInformationManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbGeneralData"].ConnectionString;
             CultureInfo culture = new CultureInfo(ConfigurationManager.AppSettings["Culture"] ?? "fa-IR");
+            // The screens read decimals as "." (their masks are compared with "000.00", and the
+            // database takes the text as a number), so the culture keeps its text direction and
+            // dates but writes decimals with a point, not fa-IR's "/".
+            culture.NumberFormat.NumberDecimalSeparator = culture.NumberFormat.CurrencyDecimalSeparator = ".";
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
             Application.EnableVisualStyles();

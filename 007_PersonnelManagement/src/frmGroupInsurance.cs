@@ -334,7 +334,7 @@ namespace PersonnelManagement
             if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
             {
                 fltGroupInsure.FillCombo(1, "FarsiDescription");
-                Methods.setCombo(this.cmbInsuranceStatus, this.cmbInsuranceStatus.SelectedIndex, "dbGeneralData.dbo.tblStatus", "Id", "FarsiDescription");
+                Methods.setCombo(this.cmbInsuranceStatus, this.cmbInsuranceStatus.SelectedIndex, "dbGeneralData.dbo.tblStatus", new string[] { "Id", "FarsiDescription" });
             }
             else
             {

@@ -371,13 +371,15 @@ namespace PersonnelManagement
                 // Reselecting then reloads the panel from whichever row becomes current.
                 if (cPersonnel.Delete())
                 {
-                    grdPersonnel.CurrentRow.Delete();
-                    grdPersonnel.Refresh();
-                    grdPersonnel_SelectionChanged(this, EventArgs.Empty);
+                    // The data-center copy goes first, while its Id is still the deleted row's:
+                    // reselecting below sets it to the next row.
                     if (!string.IsNullOrEmpty(PersonnelManagementDatabase.ConnectionStringForDataCenter))
                     {
                         cPersonnelDataCenter.Delete();
                     }
+                    grdPersonnel.CurrentRow.Delete();
+                    grdPersonnel.Refresh();
+                    grdPersonnel_SelectionChanged(this, EventArgs.Empty);
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 // After the last row is deleted, this drops the toolbar back to the "None" state.
@@ -807,7 +809,11 @@ namespace PersonnelManagement
                     // returned here.
                     if (!string.IsNullOrEmpty(PersonnelManagementDatabase.ConnectionStringForDataCenter))
                     {
+                        // The copy points the shared connection at the data center and closes it,
+                        // so the personnel connection is closed first and opened again after.
+                        SqlClient.CloseConnection();
                         cPersonnelDataCenter.Insert();
+                        SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
                     }
                     return true;
                 }
@@ -833,7 +839,9 @@ namespace PersonnelManagement
                 // does not affect the returned result.
                 if (!string.IsNullOrEmpty(PersonnelManagementDatabase.ConnectionStringForDataCenter))
                 {
+                    SqlClient.CloseConnection();
                     cPersonnelDataCenter.Update();
+                    SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
                 }
                 return true;
             }

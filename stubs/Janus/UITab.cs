@@ -8,9 +8,12 @@ namespace Janus.Windows.UI.Tab
 	public enum TextOrientation { Horizontal }
 
 	// Tab control. With the strip on the left or right the tabs are drawn with horizontal text,
-	// as TextOrientation.Horizontal asks.
-	public class UITab : TabControl
+	// as TextOrientation.Horizontal asks. Designer code brackets it with BeginInit/EndInit.
+	public class UITab : TabControl, System.ComponentModel.ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		TabStripAlignment stripAlignment;
 
 		public TabStripAlignment TabStripAlignment
