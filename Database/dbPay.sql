@@ -1597,3 +1597,93 @@ CREATE OR REPLACE VIEW vwPTStbHogog AS
       FROM tblCalculationSummary s
       JOIN dbPersonnel.tblPersonnel p ON p.Id = s.PersonnelId
       LEFT JOIN tblEmployerTaxInfo e ON e.Workshop = s.Workshop;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 8: PayManagement's output screen (frmOutputFiles with the Output control). Each leaf of
+-- its tree is a filter group over a view: 20 other banks, 21 Maskan bank and 27 Mellat bank over
+-- vw_rptPayment; 22 the social-security list and 24 its summary over vw_rptInsurance; 23 other
+-- lists and 25 (26) the tax files over vw_rptPay. A list's filter rows name the fields below:
+-- its conditions make the WHERE of the file (the tax and insurance files put the month first, as
+-- COutput reads the date from it), the rows shown are its columns. The tax files run the same
+-- WHERE on vwEmployeeTaxInfo and vwEmployeeInfo, so their fields are columns of those views too.
+-- ---------------------------------------------------------------------------------------------
+
+INSERT IGNORE INTO tblFilterFields (FilterGroup, Id, Field, Description, FarsiDescription, FieldType, TableName, HasFarsiField) VALUES
+    (20, 1, 'Date', 'Month', 'ماه', 3, NULL, FALSE),
+    (20, 2, 'WorkshopId', 'Workshop', 'کارگاه', 8, 'dbGeneralData.dbo.tblWorkshop', FALSE),
+    (20, 3, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 1, NULL, FALSE),
+    (20, 4, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (20, 5, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (20, 6, 'NationalNumber', 'National Number', 'کد ملی', 1, NULL, FALSE),
+    (20, 7, 'BankId', 'Bank', 'بانک', 2, 'dbGeneralData.dbo.tblBank', FALSE),
+    (20, 8, 'BankBranchId', 'Bank Branch', 'شعبه بانک', 2, 'dbGeneralData.dbo.tblBankBranch', FALSE),
+    (20, 9, 'BankAccountNumber', 'Account Number', 'شماره حساب', 1, NULL, FALSE),
+    (20, 10, 'BankCardNumber', 'Card Number', 'شماره کارت', 1, NULL, FALSE),
+    (20, 11, 'PayPlaceId', 'Pay Place', 'محل پرداخت', 2, 'dbGeneralData.dbo.tblPayPlace', TRUE),
+    (20, 12, 'NetPay', 'Net Pay', 'خالص پرداختی', 4, NULL, FALSE),
+    (20, 13, 'WorkshopCode', 'Workshop Code', 'کد کارگاه', 1, NULL, FALSE),
+    (22, 1, 'Date', 'Month', 'ماه', 3, NULL, FALSE),
+    (22, 2, 'WorkshopId', 'Workshop', 'کارگاه', 8, 'dbGeneralData.dbo.tblWorkshop', FALSE),
+    (22, 3, 'WorkshopCode', 'Workshop Code', 'کد کارگاه', 1, NULL, FALSE),
+    (22, 4, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 1, NULL, FALSE),
+    (22, 5, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (22, 6, 'InsuranceNumber', 'Insurance Number', 'شماره بیمه', 1, NULL, FALSE),
+    (22, 7, 'InsuranceId', 'Insurer', 'بیمه‌گر', 2, 'dbGeneralData.dbo.tblOrganizations', FALSE),
+    (23, 1, 'Date', 'Month', 'ماه', 3, NULL, FALSE),
+    (23, 2, 'WorkshopId', 'Workshop', 'کارگاه', 8, 'dbGeneralData.dbo.tblWorkshop', FALSE),
+    (23, 3, 'WorkshopCode', 'Workshop Code', 'کد کارگاه', 1, NULL, FALSE),
+    (23, 4, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 1, NULL, FALSE),
+    (23, 5, 'Name', 'Name', 'نام', 1, NULL, FALSE),
+    (23, 6, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (23, 7, 'NationalNumber', 'National Number', 'کد ملی', 1, NULL, FALSE),
+    (23, 8, 'WorkDays', 'Work Days', 'روزهای کارکرد', 4, NULL, FALSE),
+    (23, 9, 'StatementPay', 'Statement Pay', 'حقوق حکم', 4, NULL, FALSE),
+    (23, 10, 'Benefits', 'Benefits', 'جمع مزایا', 4, NULL, FALSE),
+    (23, 11, 'EmployeeInsurance', 'Insurance', 'حق بیمه', 4, NULL, FALSE),
+    (23, 12, 'Tax', 'Tax', 'مالیات', 4, NULL, FALSE),
+    (23, 13, 'Deductions', 'Deductions', 'جمع کسور', 4, NULL, FALSE),
+    (23, 14, 'NetPay', 'Net Pay', 'خالص پرداختی', 4, NULL, FALSE),
+    (25, 1, 'Date', 'Month', 'ماه', 3, NULL, FALSE),
+    (25, 2, 'WorkshopCode', 'Workshop Code', 'کد کارگاه', 1, NULL, FALSE),
+    (25, 3, 'PersonnelNumber', 'Personnel Number', 'شماره پرسنلی', 1, NULL, FALSE),
+    (25, 4, 'LastName', 'Last Name', 'نام خانوادگی', 1, NULL, FALSE),
+    (25, 5, 'NationalNumber', 'National Number', 'کد ملی', 1, NULL, FALSE);
+
+-- The banks' lists and the insurance summary take the fields of their sister groups.
+INSERT IGNORE INTO tblFilterFields (FilterGroup, Id, Field, Description, FarsiDescription, FieldType, TableName, HasFarsiField)
+    SELECT g.FilterGroup, f.Id, f.Field, f.Description, f.FarsiDescription, f.FieldType, f.TableName, f.HasFarsiField
+      FROM tblFilterFields f
+      JOIN (SELECT 20 AS Source, 21 AS FilterGroup UNION ALL SELECT 20, 27 UNION ALL SELECT 22, 24 UNION ALL SELECT 25, 26) g
+        ON g.Source = f.FilterGroup;
+
+-- The pay lists (other lists, and the tax files' filter): one row a calculated person and month,
+-- the amounts in whole rials as the files write them.
+CREATE OR REPLACE VIEW vw_rptPay AS
+    SELECT s.FilterId, s.PersonnelId, p.PersonnelNumber, p.Name, p.LastName, p.FatherName, p.NationalNumber, s.Date,
+           s.Workshop AS WorkshopId, w.WorkshopCode, w.Description AS Workshop, s.WorkDays, s.InsuranceDays,
+           CAST(s.StatementPay AS DECIMAL(19,0)) AS StatementPay, CAST(s.Wage AS DECIMAL(19,0)) AS Wage,
+           CAST(s.Continuum AS DECIMAL(19,0)) AS Continuum, CAST(s.TimesTables AS DECIMAL(19,0)) AS TimesTables,
+           CAST(s.Loans AS DECIMAL(19,0)) AS Loans, CAST(s.NonStatement AS DECIMAL(19,0)) AS NonStatement,
+           CAST(s.PayUp AS DECIMAL(19,0)) AS PayUp, CAST(s.InsurableIncome AS DECIMAL(19,0)) AS InsurableIncome,
+           CAST(s.EmployeeInsurance AS DECIMAL(19,0)) AS EmployeeInsurance,
+           CAST(s.EmployerInsurance AS DECIMAL(19,0)) AS EmployerInsurance,
+           CAST(s.TaxableIncome AS DECIMAL(19,0)) AS TaxableIncome, CAST(s.Tax AS DECIMAL(19,0)) AS Tax,
+           CAST(s.Benefits AS DECIMAL(19,0)) AS Benefits, CAST(s.Deductions AS DECIMAL(19,0)) AS Deductions,
+           CAST(s.NetPay AS DECIMAL(19,0)) AS NetPay
+      FROM tblCalculationSummary s
+      JOIN dbPersonnel.tblPersonnel p ON p.Id = s.PersonnelId
+      LEFT JOIN dbGeneralData.tblWorkshop w ON w.Id = s.Workshop;
+
+-- The banks' payment lists: one row a calculated person and month with where and how the net pay
+-- is paid (the statement's pay place, bank branch, account and card).
+CREATE OR REPLACE VIEW vw_rptPayment AS
+    SELECT s.FilterId, s.PersonnelId, p.PersonnelNumber, p.Name, p.LastName, p.NationalNumber, s.Date,
+           s.Workshop AS WorkshopId, w.WorkshopCode, s.PayPlace AS PayPlaceId, pp.Description AS PayPlace,
+           bb.Bank AS BankId, b.Description AS Bank, s.BankBranch AS BankBranchId, bb.Description AS BankBranch,
+           s.BankAccountNumber, s.BankCardNumber, CAST(s.NetPay AS DECIMAL(19,0)) AS NetPay
+      FROM tblCalculationSummary s
+      JOIN dbPersonnel.tblPersonnel p ON p.Id = s.PersonnelId
+      LEFT JOIN dbGeneralData.tblWorkshop w ON w.Id = s.Workshop
+      LEFT JOIN dbGeneralData.tblPayPlace pp ON pp.Id = s.PayPlace
+      LEFT JOIN dbGeneralData.tblBankBranch bb ON bb.Id = s.BankBranch
+      LEFT JOIN dbGeneralData.tblBank b ON b.Id = bb.Bank;

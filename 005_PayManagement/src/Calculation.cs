@@ -6,14 +6,14 @@ using FarsiLibrary.Win.Controls;
 namespace PayManagement
 {
     /// <summary>
-    /// The calculation panel of frmCalculation: the group's title, the month's description, issue
-    /// date and system date, the filter that picks the personnel, and the progress of the run.
+    /// The calculation panel of frmCalculation: the group's title, the system date, the filter that
+    /// picks the personnel, and the progress of the run. The month's description and issue date are
+    /// the title's own boxes: frmCalculation writes them (SetDate) into Description and IssueDate and
+    /// saves the title from gptTitle, whose description box it keeps disabled.
     /// </summary>
     public class Calculation : UserControl
     {
         private GroupTitle gptGroupTitle;
-        private TextBox txtDescription;
-        private FADatePicker fdpIssueDate;
         private Label lblSystemDate;
         private Filter fltFilter;
         private ProgressBar prgProgress;
@@ -33,12 +33,12 @@ namespace PayManagement
 
         public TextBox Description
         {
-            get { return txtDescription; }
+            get { return gptGroupTitle.Description; }
         }
 
         public FADatePicker IssueDate
         {
-            get { return fdpIssueDate; }
+            get { return gptGroupTitle.IssueDate; }
         }
 
         public Label SystemDate
@@ -66,8 +66,6 @@ namespace PayManagement
         private void InitializeComponent()
         {
             this.gptGroupTitle = new GroupTitle();
-            this.txtDescription = new TextBox();
-            this.fdpIssueDate = new FADatePicker();
             this.lblSystemDate = new Label();
             this.fltFilter = new Filter();
             this.prgProgress = new ProgressBar();
@@ -81,18 +79,14 @@ namespace PayManagement
             this.gptGroupTitle.Name = "gptGroupTitle";
             this.gptGroupTitle.Size = new Size(714, 45);
             // 
-            // flpMonth: the month's description, issue date and the system date
+            // flpMonth: the system date
             // 
             flpMonth.Dock = DockStyle.Top;
             flpMonth.Size = new Size(714, 28);
-            this.txtDescription.Name = "txtDescription";
-            this.txtDescription.Size = new Size(260, 20);
-            this.fdpIssueDate.Name = "fdpIssueDate";
-            this.fdpIssueDate.Size = new Size(120, 20);
             this.lblSystemDate.AutoSize = true;
             this.lblSystemDate.Name = "lblSystemDate";
             this.lblSystemDate.Padding = new Padding(0, 5, 0, 0);
-            flpMonth.Controls.AddRange(new Control[] { this.txtDescription, this.fdpIssueDate, this.lblSystemDate });
+            flpMonth.Controls.Add(this.lblSystemDate);
             // 
             // fltFilter
             // 

@@ -436,9 +436,9 @@ namespace PayManagement
                 // connection is open.
                 BaseTools.SqlClient.OpenConnection(connectionString);
                 if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft && hasFarsiField == 1)
-                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", "Id", "FarsiDescription");
+                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", new string[] { "Id", "FarsiDescription" });
                 else
-                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", "Id", "Description");
+                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", new string[] { "Id", "Description" });
                 BaseTools.SqlClient.CloseConnection();
             }
             else if (FieldType == 8)
@@ -449,7 +449,7 @@ namespace PayManagement
                 multicmbFilterValue.Visible = true;
                 BaseTools.SqlClient.OpenConnection(connectionString);
                 if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft && hasFarsiField == 1)
-                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", "Id", "FarsiDescription");
+                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", new string[] { "Id", "FarsiDescription" });
                 else if (Convert.ToString(dr[0]["Field"]) == "WorkshopId")
                 {
                     BaseInformationManagementBll.Organization.CWorkshop Workshop = new BaseInformationManagementBll.Organization.CWorkshop();
@@ -503,10 +503,10 @@ namespace PayManagement
                     BaseTools.SqlClient.OpenConnection(connectionString);
                     // grdFilter is the public accessor for the same grid.
                     if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft && Convert.ToBoolean(grdFilter.CurrentRow.Cells["HasFarsiField"].Value))
-                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", "Id", "FarsiDescription");
+                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", new string[] { "Id", "FarsiDescription" });
                     else
                     {
-                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", "Id", "Description");
+                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", new string[] { "Id", "Description" });
                         // The text is set after the list is filled so the matching item can be
                         // selected.
                         cmbFilterValue.Text = grdReportFilter.CurrentRow.Cells["FilterValue"].Value.ToString();
@@ -524,7 +524,7 @@ namespace PayManagement
 
                     BaseTools.SqlClient.OpenConnection(connectionString);
                     if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft && Convert.ToBoolean(grdFilter.CurrentRow.Cells["HasFarsiField"].Value))
-                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", "Id", "FarsiDescription");
+                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", new string[] { "Id", "FarsiDescription" });
                     else if (grdReportFilter.CurrentRow.Cells["MainField"].Value.ToString() == "WorkshopId")
                     {
                         BaseInformationManagementBll.Organization.CWorkshop Workshop = new BaseInformationManagementBll.Organization.CWorkshop();

@@ -12,16 +12,23 @@ namespace PayManagement
     internal static class Program
     {
         /// <summary>
-        /// Reads the connection strings (the pay database through the program's settings) and the
-        /// culture from PayManagement.exe.config, then runs the main window.
+        /// Reads the connection strings (the pay database under its setting's name) and the culture
+        /// from PayManagement.exe.config, then runs the main window.
         /// </summary>
         [STAThread]
         private static void Main()
         {
-            PayManagementDatabase.ConnectionString = Properties.Settings.Default.dbPayConnectionString;
+            // The pay database is the setting dbPayConnectionString, whose value is the config file's
+            // <connectionStrings> entry of the setting's name. Mono's settings provider does not read
+            // that entry (it gives the setting's default), so the entry is read directly.
+            PayManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["PayManagement.Properties.Settings.dbPayConnectionString"].ConnectionString;
             PersonnelManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbPersonnel"].ConnectionString;
             BaseInformationManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbGeneralData"].ConnectionString;
             CultureInfo culture = new CultureInfo(ConfigurationManager.AppSettings["Culture"] ?? "fa-IR");
+            // The amounts the screens read back from the database go to its procedures as text
+            // (SavingValue, PayValue, Value), so the culture keeps its text direction and dates but
+            // writes decimals with a point, not fa-IR's "/".
+            culture.NumberFormat.NumberDecimalSeparator = culture.NumberFormat.CurrencyDecimalSeparator = ".";
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
             Application.EnableVisualStyles();
