@@ -73,11 +73,12 @@ BEGIN
     DELETE oj FROM tblOrganizationsJobs oj WHERE oj.Organization = Criteria;
 END$$
 
--- Deletes the row of TableName (a table of this database) whose primary key equals Criteria,
--- unless rows of other tables (of any database) still reference it through a foreign key: then it
--- deletes nothing and returns one row per such table (TablePersianName: the table's COMMENT, or
--- its name; TableEnglishName: its name), which SqlClient.executeProcedure shows to the user.
-CREATE PROCEDURE spDelete(IN TableName VARCHAR(64), IN Criteria NVARCHAR(255))
+-- Deletes the row of TableName (a table of the database SchemaName) whose primary key equals
+-- Criteria, unless rows of other tables (of any database) still reference it through a foreign key:
+-- then it deletes nothing and returns one row per such table (TablePersianName: the table's
+-- COMMENT, or its name; TableEnglishName: its name), which SqlClient.executeProcedure shows to the
+-- user. Each database's spDelete hands its own tables to it.
+CREATE PROCEDURE spDeleteIn(IN SchemaName VARCHAR(64), IN TableName VARCHAR(64), IN Criteria NVARCHAR(255))
 BEGIN
     DECLARE done INT DEFAULT 0;
     DECLARE vKey, vSchema, vTable, vColumn VARCHAR(64);
@@ -86,13 +87,13 @@ BEGIN
         SELECT k.TABLE_SCHEMA, k.TABLE_NAME, k.COLUMN_NAME, t.TABLE_COMMENT
           FROM information_schema.KEY_COLUMN_USAGE k
           JOIN information_schema.TABLES t ON t.TABLE_SCHEMA = k.TABLE_SCHEMA AND t.TABLE_NAME = k.TABLE_NAME
-         WHERE k.REFERENCED_TABLE_SCHEMA = DATABASE() AND k.REFERENCED_TABLE_NAME = TableName
+         WHERE k.REFERENCED_TABLE_SCHEMA = SchemaName AND k.REFERENCED_TABLE_NAME = TableName
            AND k.REFERENCED_COLUMN_NAME = vKey;
     DECLARE CONTINUE HANDLER FOR NOT FOUND SET done = 1;
 
     SELECT MIN(k.COLUMN_NAME) INTO vKey
       FROM information_schema.KEY_COLUMN_USAGE k
-     WHERE k.TABLE_SCHEMA = DATABASE() AND k.TABLE_NAME = TableName
+     WHERE k.TABLE_SCHEMA = SchemaName AND k.TABLE_NAME = TableName
        AND k.CONSTRAINT_NAME = 'PRIMARY' AND k.ORDINAL_POSITION = 1;
     SET vKey = IFNULL(vKey, 'Id');
     SET @spDeleteCriteria = Criteria;
@@ -123,13 +124,18 @@ BEGIN
     IF EXISTS (SELECT 1 FROM tmpDeleteReferences) THEN
         SELECT DISTINCT r.TablePersianName, r.TableEnglishName FROM tmpDeleteReferences r;
     ELSE
-        SET @spDeleteSql = CONCAT('DELETE FROM `', REPLACE(TableName, '`', '``'), '` WHERE `',
+        SET @spDeleteSql = CONCAT('DELETE FROM `', REPLACE(SchemaName, '`', '``'), '`.`', REPLACE(TableName, '`', '``'), '` WHERE `',
             REPLACE(vKey, '`', '``'), '` = ?');
         PREPARE stmt FROM @spDeleteSql;
         EXECUTE stmt USING @spDeleteCriteria;
         DEALLOCATE PREPARE stmt;
     END IF;
     DROP TEMPORARY TABLE tmpDeleteReferences;
+END$$
+
+CREATE PROCEDURE spDelete(IN TableName VARCHAR(64), IN Criteria NVARCHAR(255))
+BEGIN
+    CALL dbGeneralData.spDeleteIn(DATABASE(), TableName, Criteria);
 END$$
 
 DELIMITER ;

@@ -643,61 +643,11 @@ DELIMITER $$
 -- so all rows of that value when the key has more) equals Criteria, unless rows of other tables
 -- still reference it through a foreign key: then it deletes nothing and returns one row per such
 -- table (TablePersianName: the table's COMMENT, or its name; TableEnglishName: its name), which
--- SqlClient.executeProcedure shows to the user. The same procedure as dbGeneralData's, for this
+-- SqlClient.executeProcedure shows to the user; dbGeneralData.spDeleteIn does it for this
 -- database's tables.
 CREATE PROCEDURE spDelete(IN TableName VARCHAR(64), IN Criteria NVARCHAR(255))
 BEGIN
-    DECLARE done INT DEFAULT 0;
-    DECLARE vKey, vSchema, vTable, vColumn VARCHAR(64);
-    DECLARE vComment VARCHAR(2048);
-    DECLARE refs CURSOR FOR
-        SELECT k.TABLE_SCHEMA, k.TABLE_NAME, k.COLUMN_NAME, t.TABLE_COMMENT
-          FROM information_schema.KEY_COLUMN_USAGE k
-          JOIN information_schema.TABLES t ON t.TABLE_SCHEMA = k.TABLE_SCHEMA AND t.TABLE_NAME = k.TABLE_NAME
-         WHERE k.REFERENCED_TABLE_SCHEMA = DATABASE() AND k.REFERENCED_TABLE_NAME = TableName
-           AND k.REFERENCED_COLUMN_NAME = vKey;
-    DECLARE CONTINUE HANDLER FOR NOT FOUND SET done = 1;
-
-    SELECT MIN(k.COLUMN_NAME) INTO vKey
-      FROM information_schema.KEY_COLUMN_USAGE k
-     WHERE k.TABLE_SCHEMA = DATABASE() AND k.TABLE_NAME = TableName
-       AND k.CONSTRAINT_NAME = 'PRIMARY' AND k.ORDINAL_POSITION = 1;
-    SET vKey = IFNULL(vKey, 'Id');
-    SET @spDeleteCriteria = Criteria;
-
-    DROP TEMPORARY TABLE IF EXISTS tmpDeleteReferences;
-    CREATE TEMPORARY TABLE tmpDeleteReferences (
-        TablePersianName NVARCHAR(2048) NOT NULL,
-        TableEnglishName VARCHAR(64) NOT NULL
-    );
-    OPEN refs;
-    scan: LOOP
-        FETCH refs INTO vSchema, vTable, vColumn, vComment;
-        IF done THEN
-            LEAVE scan;
-        END IF;
-        SET @spDeleteFound = 0;
-        SET @spDeleteSql = CONCAT('SELECT EXISTS(SELECT 1 FROM `', REPLACE(vSchema, '`', '``'), '`.`',
-            REPLACE(vTable, '`', '``'), '` WHERE `', REPLACE(vColumn, '`', '``'), '` = ?) INTO @spDeleteFound');
-        PREPARE stmt FROM @spDeleteSql;
-        EXECUTE stmt USING @spDeleteCriteria;
-        DEALLOCATE PREPARE stmt;
-        IF @spDeleteFound = 1 THEN
-            INSERT INTO tmpDeleteReferences VALUES (COALESCE(NULLIF(vComment, ''), vTable), vTable);
-        END IF;
-    END LOOP;
-    CLOSE refs;
-
-    IF EXISTS (SELECT 1 FROM tmpDeleteReferences) THEN
-        SELECT DISTINCT r.TablePersianName, r.TableEnglishName FROM tmpDeleteReferences r;
-    ELSE
-        SET @spDeleteSql = CONCAT('DELETE FROM `', REPLACE(TableName, '`', '``'), '` WHERE `',
-            REPLACE(vKey, '`', '``'), '` = ?');
-        PREPARE stmt FROM @spDeleteSql;
-        EXECUTE stmt USING @spDeleteCriteria;
-        DEALLOCATE PREPARE stmt;
-    END IF;
-    DROP TEMPORARY TABLE tmpDeleteReferences;
+    CALL dbGeneralData.spDeleteIn(DATABASE(), TableName, Criteria);
 END$$
 
 -- ---- Personnel -------------------------------------------------------------------------------
