@@ -14,12 +14,7 @@ cp "$standin" "$dir/Prerequisite/Framework_Setup.msi"
 cp "$standin" "$dir/Prerequisite/PayManagement_Setup.msi"
 [ "${1:-}" = --without-wizard ] || cp "$standin" "$dir/Prerequisite/DatabaseInstallationWizard.exe"
 cp "$root"/Database/*.sql "$dir/Prerequisite/Databases/"
-# The pay module's library, once it is built; an empty file of that name until then.
-if [ -f "$root/bin/PayManagementBll/PayManagementBll.dll" ]; then
-    cp "$root/bin/PayManagementBll/PayManagementBll.dll" "$dir/Prerequisite/"
-else
-    : > "$dir/Prerequisite/PayManagementBll.dll"
-fi
+cp "$root/bin/PayManagementBll/PayManagementBll.dll" "$dir/Prerequisite/"
 mono "$standin" host
 cd "$dir"
-MONO_IOMAP=all exec mono ${SETUP_EXE:-Setup.exe}
+MONO_IOMAP=all exec mono Setup.exe
