@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BaseInformationManagementBll;
 using FarsiLibrary.Win.Controls;
@@ -15,70 +12,27 @@ using BaseClient = BaseTools.SqlClient;
 
 namespace Payroll.Tests
 {
-    /// <summary>
-    /// One screen of PayManagement opened through its frmMain, as the explorer opens it: the form is
-    /// taken from its tab, its controls are reached by name and its own toolbar functions run.
-    /// </summary>
-    internal sealed class PayScreen : IDisposable
+    /// <summary>One screen of PayManagement opened through its frmMain.</summary>
+    internal sealed class PayScreen : Screen
     {
-        private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-        private readonly CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
-        internal readonly PayManagement.frmMain Main;
-        internal readonly Form Form;
-
-        /// <summary>Every message box the screen shows, closed at once (a Yes/No box answered Yes).</summary>
-        internal readonly MessageBoxes Boxes = new MessageBoxes(answerYes: true);
-
         private readonly string key;
 
         internal PayScreen(string key)
+            : base(() =>
+            {
+                PayManagementDatabase.ConnectionString = Database.ConnectionString("dbPay");
+                PersonnelManagementDatabase.ConnectionString = Database.ConnectionString("dbPersonnel");
+                BaseInformationManagementDatabase.ConnectionString = Database.ConnectionString("dbGeneralData");
+                return new PayManagement.frmMain();
+            }, key)
         {
             this.key = key;
-            PayManagementDatabase.ConnectionString = Database.ConnectionString("dbPay");
-            PersonnelManagementDatabase.ConnectionString = Database.ConnectionString("dbPersonnel");
-            BaseInformationManagementDatabase.ConnectionString = Database.ConnectionString("dbGeneralData");
-            // As Program.Main sets it: fa-IR, decimals with a point.
-            CultureInfo persian = new CultureInfo("fa-IR");
-            persian.NumberFormat.NumberDecimalSeparator = persian.NumberFormat.CurrencyDecimalSeparator = ".";
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = persian;
-            Main = new PayManagement.frmMain();
-            Main.Show();
-            Main.addTab(key);
-            Form = (Form)Tab(key).Tag;
-            Application.DoEvents();
-        }
-
-        internal TabPage Tab(string key)
-        {
-            return Main.Controls.OfType<TabControl>().Single().TabPages[key];
-        }
-
-        /// <summary>A private field of the form (its controls, its Bll objects).</summary>
-        internal T Get<T>(string name)
-        {
-            return (T)Form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Form);
-        }
-
-        /// <summary>Runs one of the form's own functions (NewFunction, SaveFunction, ...).</summary>
-        internal object Call(string function, params object[] args)
-        {
-            object result = Form.GetType().GetMethod(function, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(Form, args);
-            Application.DoEvents();
-            return result;
         }
 
         /// <summary>A control of the screen's tab by name (also inside its user controls).</summary>
         internal T Find<T>(string name) where T : Control
         {
             return Tab(key).Controls.Find(name, true).OfType<T>().First();
-        }
-
-        /// <summary>Chooses the combo's item of this text.</summary>
-        internal static void Choose(ComboBox box, string text)
-        {
-            int index = box.FindStringExact(text);
-            Assert.True(index >= 0, box.Name + " lists " + text);
-            box.SelectedIndex = index;
         }
 
         /// <summary>Adds a row to the screen's filter (BaseTools.Filter) as its editor and Add button do.</summary>
@@ -118,34 +72,6 @@ namespace Payroll.Tests
             Application.DoEvents();
         }
 
-        internal static void Date(FADatePicker picker, DateTime date)
-        {
-            picker.SelectedDateTime = date;
-            picker.UpdateTextValue();
-        }
-
-        /// <summary>Makes the grid's row whose column holds this value the current row.</summary>
-        internal void Select(GridEX grid, string column, object value)
-        {
-            Assert.True(grid.Find(grid.RootTable.Columns[column], ConditionOperator.Equal, value, -1, 1), grid.Name + " shows " + value);
-            Application.DoEvents();
-        }
-
-        /// <summary>The text of the screen's error provider at this control.</summary>
-        internal string Error(Control control)
-        {
-            return ((ErrorProvider)Form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Single(f => f.FieldType == typeof(ErrorProvider)).GetValue(Form)).GetError(control);
-        }
-
-        public void Dispose()
-        {
-            Boxes.Dispose();
-            BaseClient.CloseConnection();
-            Main.Dispose();
-            Thread.CurrentThread.CurrentCulture = culture;
-            Thread.CurrentThread.CurrentUICulture = uiCulture;
-        }
     }
 
     /// <summary>

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BaseInformationManagementBll;
 using FarsiLibrary.Win.Controls;
@@ -17,54 +15,19 @@ using BaseClient = BaseTools.SqlClient;
 
 namespace Payroll.Tests
 {
-    /// <summary>
-    /// One screen of PersonnelManagement opened through frmMain, as the explorer opens it: the form
-    /// is taken from its tab, its controls are filled by name and its own toolbar functions run.
-    /// </summary>
-    internal sealed class PersonnelScreen : IDisposable
+    /// <summary>One screen of PersonnelManagement opened through its frmMain.</summary>
+    internal sealed class PersonnelScreen : Screen
     {
-        private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-        private readonly CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
-        internal readonly frmMain Main;
-        internal readonly Form Form;
-
-        /// <summary>Every message box the screen shows, closed at once (a Yes/No box answered Yes).</summary>
-        internal readonly MessageBoxes Boxes = new MessageBoxes(answerYes: true);
-
         internal PersonnelScreen(string key)
+            : base(() =>
+            {
+                PersonnelManagementDatabase.ConnectionString = Database.ConnectionString("dbPersonnel");
+                PersonnelManagementDatabase.ConnectionStringForDataCenter = Database.ConnectionString("dbPersonnelDataCenter");
+                BaseInformationManagementDatabase.ConnectionString = Database.ConnectionString("dbGeneralData");
+                PersonnelManagementDatabase.mLimitationCount = 0;
+                return new frmMain();
+            }, key)
         {
-            PersonnelManagementDatabase.ConnectionString = Database.ConnectionString("dbPersonnel");
-            PersonnelManagementDatabase.ConnectionStringForDataCenter = Database.ConnectionString("dbPersonnelDataCenter");
-            BaseInformationManagementDatabase.ConnectionString = Database.ConnectionString("dbGeneralData");
-            PersonnelManagementDatabase.mLimitationCount = 0;
-            // As Program.Main sets it: fa-IR, decimals with a point.
-            CultureInfo persian = new CultureInfo("fa-IR");
-            persian.NumberFormat.NumberDecimalSeparator = persian.NumberFormat.CurrencyDecimalSeparator = ".";
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = persian;
-            Main = new frmMain();
-            Main.Show();
-            Main.addTab(key);
-            Form = (Form)Tab(key).Tag;
-            Application.DoEvents();
-        }
-
-        internal TabPage Tab(string key)
-        {
-            return Main.Controls.OfType<TabControl>().Single().TabPages[key];
-        }
-
-        /// <summary>A private field of the form (its controls, its Bll objects).</summary>
-        internal T Get<T>(string name)
-        {
-            return (T)Form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Form);
-        }
-
-        /// <summary>Runs one of the form's own functions (NewFunction, SaveFunction, ...).</summary>
-        internal object Call(string function, params object[] args)
-        {
-            object result = Form.GetType().GetMethod(function, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(Form, args);
-            Application.DoEvents();
-            return result;
         }
 
         internal void Set(string control, string text)
@@ -75,46 +38,24 @@ namespace Payroll.Tests
         /// <summary>Chooses the combo's item of this description.</summary>
         internal void Choose(string combo, string description)
         {
-            ComboBox box = Get<ComboBox>(combo);
-            int index = box.FindStringExact(description);
-            Assert.True(index >= 0, combo + " lists " + description);
-            box.SelectedIndex = index;
+            Choose(Get<ComboBox>(combo), description);
         }
 
         internal void Date(string picker, DateTime date)
         {
-            FADatePicker box = Get<FADatePicker>(picker);
-            box.SelectedDateTime = date;
-            box.UpdateTextValue();
+            Date(Get<FADatePicker>(picker), date);
         }
 
         /// <summary>Makes the grid's row whose column holds this value the current row.</summary>
         internal void Select(string grid, string column, object value)
         {
-            GridEX g = Get<GridEX>(grid);
-            Assert.True(g.Find(g.RootTable.Columns[column], ConditionOperator.Equal, value, -1, 1), grid + " shows " + value);
-            Application.DoEvents();
+            Select(Get<GridEX>(grid), column, value);
         }
 
         /// <summary>The message that the form's error provider shows at the control.</summary>
         internal string Error(string control)
         {
             return Error(Get<Control>(control));
-        }
-
-        internal string Error(Control control)
-        {
-            return ((ErrorProvider)Form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Single(f => f.FieldType == typeof(ErrorProvider)).GetValue(Form)).GetError(control);
-        }
-
-        public void Dispose()
-        {
-            Boxes.Dispose();
-            BaseClient.CloseConnection();
-            Main.Dispose();
-            Thread.CurrentThread.CurrentCulture = culture;
-            Thread.CurrentThread.CurrentUICulture = uiCulture;
         }
     }
 
