@@ -29,10 +29,7 @@ namespace Payroll.Tests
         /// <param name="main">Sets the program's connection strings and makes its frmMain.</param>
         protected Screen(Func<ExplorerWindow> main, string key)
         {
-            // As Program.Main sets it: fa-IR, decimals with a point.
-            CultureInfo persian = new CultureInfo("fa-IR");
-            persian.NumberFormat.NumberDecimalSeparator = persian.NumberFormat.CurrencyDecimalSeparator = ".";
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = persian;
+            ExplorerWindow.UseCulture("fa-IR");
             Main = main();
             Main.Show();
             Main.addTab(key);

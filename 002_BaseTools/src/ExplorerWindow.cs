@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using System.Globalization;
 using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
@@ -43,6 +45,20 @@ namespace BaseTools
             Size = new Size(1024, 720);
             Controls.Add(tabMain);
             Controls.Add(trvExplorer);
+        }
+
+        /// <summary>
+        /// Puts the thread in the culture that the program's config names (fa-IR by default). It
+        /// keeps that culture's text direction and dates but writes decimals with a point, as
+        /// Setup's regional settings (sDecimal) have them: the screens compare their masks with
+        /// "000.00" and hand amounts to the procedures as text.
+        /// </summary>
+        public static void UseCulture(string name)
+        {
+            CultureInfo culture = new CultureInfo(name ?? "fa-IR");
+            culture.NumberFormat.NumberDecimalSeparator = culture.NumberFormat.CurrencyDecimalSeparator = ".";
+            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = culture;
         }
 
         protected void AddExplorerGroup(string group, params string[] screens)

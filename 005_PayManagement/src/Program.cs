@@ -1,9 +1,8 @@
 using System;
 using System.Configuration;
-using System.Globalization;
-using System.Threading;
 using System.Windows.Forms;
 using BaseInformationManagementBll;
+using BaseTools;
 using PayManagementBll;
 using PersonnelManagementBll;
 
@@ -24,13 +23,7 @@ namespace PayManagement
             PayManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["PayManagement.Properties.Settings.dbPayConnectionString"].ConnectionString;
             PersonnelManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbPersonnel"].ConnectionString;
             BaseInformationManagementDatabase.ConnectionString = ConfigurationManager.ConnectionStrings["dbGeneralData"].ConnectionString;
-            CultureInfo culture = new CultureInfo(ConfigurationManager.AppSettings["Culture"] ?? "fa-IR");
-            // The amounts the screens read back from the database go to its procedures as text
-            // (SavingValue, PayValue, Value), so the culture keeps its text direction and dates but
-            // writes decimals with a point, not fa-IR's "/".
-            culture.NumberFormat.NumberDecimalSeparator = culture.NumberFormat.CurrencyDecimalSeparator = ".";
-            Thread.CurrentThread.CurrentCulture = culture;
-            Thread.CurrentThread.CurrentUICulture = culture;
+            ExplorerWindow.UseCulture(ConfigurationManager.AppSettings["Culture"]);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new frmMain());
