@@ -499,16 +499,18 @@ namespace Payroll.Tests
 
                     screen.Leaf("Other");
                     screen.Call("NewFunction");
+                    output.grdFilter.ClearItems();
                     screen.Call("SaveFunction");
                     Assert.Equal(Tools.GetString("msgEmpty"), screen.Error(output.ListDescription));
                     Assert.Equal(Tools.GetString("msgEmpty"), screen.Error(output.FilePath));
                     Assert.Equal(Strings.GetString("msgGrid1"), screen.Error(output.grdFilter));
                     screen.Call("CancelFunction");
 
-                    // The pay list of the month, to Excel (the save dialog's second file type).
-                    month("Other", list + "\\pay.xlsx");
+                    // The pay list of the month, to Excel (the save dialog's second file type), at
+                    // the path as the dialog gives it; a field without a size takes the default width.
+                    month("Other", list + "/pay.xlsx");
                     screen.OutputField("نام خانوادگی", show: true, size: "30");
-                    screen.OutputField("شماره پرسنلی", show: true, size: "10");
+                    screen.OutputField("شماره پرسنلی", show: true);
                     screen.OutputField("خالص پرداختی", show: true, size: "15", sum: true);
                     dialog.FilterIndex = 2;
                     screen.Call("SaveFunction");
@@ -518,7 +520,7 @@ namespace Payroll.Tests
                     Assert.Equal("نام خانوادگی|شماره پرسنلی|خالص پرداختی", rows[1]);
                     Assert.Equal(new[] { lastName + "|980081|158950000", lastName + "|980082|84500000" }, rows.Skip(2).Take(2).OrderBy(r => r));
                     string id = Convert.ToString(PayTests.Scalar("dbPay", "Select Id From tblGroupTitle Where GroupType = 23 And Description = '" + title + "'"));
-                    Assert.Equal(list + "\\pay.xlsx", Convert.ToString(PayTests.Scalar("dbPay", "Select FilePath From tblOutputFiles Where Id = " + id)));
+                    Assert.Equal(list + "/pay.xlsx", Convert.ToString(PayTests.Scalar("dbPay", "Select FilePath From tblOutputFiles Where Id = " + id)));
                     Assert.Equal(5L, Count("Select Count(*) From tblGroupFilter Where Id = " + id));
 
                     // Edited: the same list as text, ";" between columns and a line a person.
@@ -607,6 +609,8 @@ namespace Payroll.Tests
                     Assert.Empty(screen.Boxes.Texts);
                     screen.Main.addTab("PayReports");
                     Assert.Null(screen.Main.Controls.OfType<TabControl>().Single().TabPages["PayReports"]);
+                    // Closed while the focus is in the screen.
+                    screen.Main.gridFocused(key);
                     screen.Call("CloseFunction");
                     Assert.Null(screen.Tab(key));
                 }

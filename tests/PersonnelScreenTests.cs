@@ -125,10 +125,14 @@ namespace Payroll.Tests
                 s.Set("txtFatherName", "حسن");
                 s.Set("txtIdentificationNumber", "4321");
                 s.Set("txtNationalNumber", "0012345678");
-                s.Choose("cmbSex", "مرد");
-                s.Choose("cmbBirthPlace", "تهران");
+                s.Choose("cmbSex", "زن");
+                s.Choose("cmbBirthPlace", "مشهد");
                 s.Date("fdpBirthDate", new DateTime(1990, 3, 21));
                 s.Call("SaveFunction");
+                // New on the saved person empties the lists.
+                s.Call("NewFunction");
+                Assert.Equal(new[] { -1, -1 }, new[] { s.Get<ComboBox>("cmbSex").SelectedIndex, s.Get<ComboBox>("cmbBirthPlace").SelectedIndex });
+                s.Call("CancelFunction");
 
                 Assert.Equal("علی", Scalar("Select Name From tblPersonnel Where PersonnelNumber = 970001"));
                 Assert.Equal(new DateTime(1990, 3, 21), Convert.ToDateTime(Scalar("Select BirthDate From tblPersonnel Where PersonnelNumber = 970001")));
@@ -573,12 +577,19 @@ namespace Payroll.Tests
                 s.Select("grdPersonnel", "PersonnelNumber", 970012);
                 s.Call("NewFunction");
                 s.Date("fdpRunDate", new DateTime(2023, 5, 22));
+                // New keeps the lines of the sheet last shown (the screen opens on the first person):
+                // the user removes them.
+                GridEX times = s.Get<GridEX>("grdTimes");
+                times.ClearItems();
                 s.Call("SaveFunction");
                 Assert.Equal(Strings("msgTimeItems"), s.Error("grdTimes"));
 
-                GridEX times = s.Get<GridEX>("grdTimes");
-                times.AddItem(21, "00:012:30", null);
-                times.AddItem(31, "01:000:00", null);
+                // Two lines typed on the grid's new-row line; the chosen person stays chosen.
+                Screen.Type(times, -1, "TimeItem", "اضافه کار");
+                Screen.Type(times, 0, "Time", "00:012:30");
+                Screen.Type(times, -1, "TimeItem", "غیبت");
+                Screen.Type(times, 1, "Time", "01:000:00");
+                Assert.Equal("970012", Convert.ToString(s.Get<GridEX>("grdPersonnel").CurrentRow.Cells["PersonnelNumber"].Value));
                 s.Call("SaveFunction");
                 Assert.Equal("00:012:30", Scalar("Select Time From tblPersonnelTimeTable Where PayItem = 21 And PersonnelId = " + id));
                 Assert.Equal(new DateTime(2023, 5, 22), Convert.ToDateTime(Scalar("Select RunDate From tblPersonnelTimeTable Where PayItem = 31 And PersonnelId = " + id)));

@@ -77,6 +77,25 @@ namespace Payroll.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Types into a cell of the grid as the user does (row -1: its new-row line): the cell's
+        /// editor takes the text, a list cell the item of that text.
+        /// </summary>
+        internal static void Type(GridEX grid, int row, string column, string text)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[row < 0 ? view.NewRowIndex : row].Cells[column];
+            view.BeginEdit(true);
+            ComboBox list = view.EditingControl as ComboBox;
+            if (list != null)
+                list.SelectedItem = text;
+            else
+                view.EditingControl.Text = text;
+            Application.DoEvents();
+            view.EndEdit();
+            Application.DoEvents();
+        }
+
         /// <summary>The message that the form's error provider shows at the control.</summary>
         internal string Error(Control control)
         {

@@ -70,8 +70,8 @@ namespace BaseTools
                     if (uni == 0x0628 && (preceding || both)) return 147;
                     if (uni == 0x067E && (following || none)) return 148;
                     if (uni == 0x067E && (preceding || both)) return 149;
-                    if (uni == 0x062A && (following || none)) return 92;
-                    if (uni == 0x062A && (preceding || both)) return 159;
+                    if (uni == 0x062A && (following || none)) return 150;
+                    if (uni == 0x062A && (preceding || both)) return 151;
                     if (uni == 0x062B && (following || none)) return 152;
                     if (uni == 0x062B && (preceding || both)) return 153;
                     if (uni == 0x062C && (following || none)) return 154;

@@ -42,7 +42,11 @@ namespace BaseTools
             Text = Caption(title);
             RightToLeft = RightToLeft.Yes;
             RightToLeftLayout = true;
-            Size = new Size(1024, 720);
+            // Maximized, and sized from the working area too: without a window manager (Xvfb)
+            // Mono leaves a maximized form at its size.
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
+            WindowState = FormWindowState.Maximized;
             Controls.Add(tabMain);
             Controls.Add(trvExplorer);
         }
@@ -118,6 +122,8 @@ namespace BaseTools
             TabPage page = tabMain.TabPages[tabName];
             if (page == null)
                 return;
+            // Mono's TabControl throws when the page it loses still holds the focus.
+            ActiveControl = trvExplorer;
             tabMain.TabPages.Remove(page);
             ((Form)page.Tag).Dispose();
             page.Dispose();

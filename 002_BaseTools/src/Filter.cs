@@ -476,9 +476,11 @@ namespace BaseTools
             // 
             // tlpFilter: two editor lines over the grid
             // 
-            this.tlpFilter.ColumnCount = 8;
+            this.tlpFilter.ColumnCount = 9;
             foreach (float width in new float[] { 60F, 45F, 45F, 160F, 60F, 100F, 60F, 160F })
                 this.tlpFilter.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
+            // The rest of the width, so that the value editor keeps its own.
+            this.tlpFilter.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tlpFilter.Controls.Add(this.lblStart, 0, 0);
             this.tlpFilter.Controls.Add(this.txtStart, 1, 0);
             this.tlpFilter.Controls.Add(this.lblField, 2, 0);
@@ -494,7 +496,7 @@ namespace BaseTools
             this.tlpFilter.Controls.Add(this.btnAdd, 4, 1);
             this.tlpFilter.Controls.Add(this.btnUpdate, 5, 1);
             this.tlpFilter.Controls.Add(this.grdGroupFilter, 0, 2);
-            this.tlpFilter.SetColumnSpan(this.grdGroupFilter, 8);
+            this.tlpFilter.SetColumnSpan(this.grdGroupFilter, 9);
             this.tlpFilter.Dock = DockStyle.Fill;
             this.tlpFilter.Margin = new Padding(0);
             this.tlpFilter.Name = "tlpFilter";

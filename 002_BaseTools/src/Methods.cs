@@ -913,6 +913,8 @@ namespace BaseTools
                 else if (cCtrl is ComboBox)
                 {
                     ((ComboBox)cCtrl).SelectedItem = null;
+                    // A bound list that was past its first item goes to that item first (Mono).
+                    ((ComboBox)cCtrl).SelectedItem = null;
                     errProvider.SetError(cCtrl, "");
                     if (cCtrl.TabIndex == 0 && cCtrl.Parent.TabIndex == 0)
                         cCtrl.Focus();

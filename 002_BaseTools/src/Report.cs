@@ -560,9 +560,11 @@ namespace BaseTools
             // 
             // tlpTitle
             // 
-            this.tlpTitle.ColumnCount = 6;
+            this.tlpTitle.ColumnCount = 7;
             foreach (float width in new float[] { 75F, 180F, 55F, 100F, 45F, 170F })
                 this.tlpTitle.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
+            // The rest of the width, so that the last column keeps its own (as in tlpFilter).
+            this.tlpTitle.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tlpTitle.Controls.Add(this.lblTitle, 0, 0);
             this.tlpTitle.Controls.Add(this.txtTitle, 1, 0);
             this.tlpTitle.SetColumnSpan(this.txtTitle, 3);
@@ -594,9 +596,11 @@ namespace BaseTools
             // 
             // tlpFilter: three editor lines over the grid
             // 
-            this.tlpFilter.ColumnCount = 8;
+            this.tlpFilter.ColumnCount = 9;
             foreach (float width in new float[] { 60F, 60F, 45F, 130F, 60F, 90F, 50F, 130F })
                 this.tlpFilter.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
+            // The rest of the width, so that the value editor and the buttons keep their own.
+            this.tlpFilter.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tlpFilter.Controls.Add(this.lblStart, 0, 0);
             this.tlpFilter.Controls.Add(this.txtStart, 1, 0);
             this.tlpFilter.Controls.Add(this.lblField, 2, 0);
@@ -623,15 +627,16 @@ namespace BaseTools
             this.tlpFilter.Controls.Add(this.btnAdd, 7, 2);
             this.tlpFilter.Controls.Add(this.btnUpdate, 7, 3);
             this.tlpFilter.Controls.Add(this.grdReportFilter, 0, 4);
-            this.tlpFilter.SetColumnSpan(this.grdReportFilter, 8);
+            this.tlpFilter.SetColumnSpan(this.grdReportFilter, 9);
             this.tlpFilter.Dock = DockStyle.Fill;
             this.tlpFilter.Margin = new Padding(0);
             this.tlpFilter.Name = "tlpFilter";
             this.tlpFilter.RowCount = 5;
             this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Absolute, 27F));
             this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Absolute, 27F));
-            this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Absolute, 27F));
-            this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Absolute, 27F));
+            // The buttons' lines: Mono draws no text on a button under 23 pixels high.
+            this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Absolute, 29F));
+            this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Absolute, 29F));
             this.tlpFilter.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tlpFilter.TabIndex = 0;
             // 

@@ -365,10 +365,10 @@ namespace PayManagement
                 cOutput.cOutputTitle.FilePath = Methods.checkValue(otpFile.FilePath, erpOutputFiles);
                 if(otpFile.FilePath.Text != "")
                 {
-                    // The path must contain a backslash. With none, index is -1 and Substring
-                    // throws. For a folder path from btnFile_Click, "C:\Out\" gives index 6 and
+                    // The folder is the text before the last separator, \ or the dialog's /.
+                    // For a folder path from btnFile_Click, "C:\Out\" gives index 6 and
                     // path "C:\Out". A file path "C:\Out\list.txt" also gives "C:\Out".
-                    int index = otpFile.FilePath.Text.LastIndexOf('\\');
+                    int index = otpFile.FilePath.Text.LastIndexOfAny(new[] { '\\', '/' });
                     string path = otpFile.FilePath.Text.Substring(0, index);
                     if (!Directory.Exists(path))
                     {

@@ -281,7 +281,7 @@ namespace PersonnelManagement
             this.tlpPersonnelTraining1.Controls.Add(this.lblMissionValue, 1, 6);
             this.tlpPersonnelTraining1.Controls.Add(this.lblTuition, 1, 5);
             this.tlpPersonnelTraining1.Controls.Add(this.txtMark, 2, 2);
-            this.tlpPersonnelTraining1.Controls.Add(this.cmbTraining, 4, 0);
+            this.tlpPersonnelTraining1.Controls.Add(this.cmbTraining, 2, 0);
             this.tlpPersonnelTraining1.Controls.Add(this.txtTuition, 2, 5);
             this.tlpPersonnelTraining1.Controls.Add(this.chkReport, 2, 4);
             this.tlpPersonnelTraining1.Dock = System.Windows.Forms.DockStyle.Fill;

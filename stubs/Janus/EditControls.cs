@@ -44,7 +44,12 @@ namespace Janus.Windows.GridEX.EditControls
 		{
 			DecimalDigits = 2;
 			Box.TextAlign = HorizontalAlignment.Right;
-			Box.KeyPress += (s, e) => { if (!e.Handled) e.Handled = !Accepts(e.KeyChar); };
+			Box.KeyPress += (s, e) =>
+			{
+				if (!e.Handled) e.Handled = !Accepts(e.KeyChar);
+				// The 0 of an empty box gives way to the first digit typed.
+				if (!e.Handled && char.IsDigit(e.KeyChar) && Box.Text == "0") Box.Text = "";
+			};
 			Box.GotFocus += (s, e) => Reformat();
 			Box.LostFocus += (s, e) => Reformat();
 		}
@@ -69,8 +74,13 @@ namespace Janus.Windows.GridEX.EditControls
 			set { Box.Text = value == null || value is DBNull ? "" : Display(Convert.ToDecimal(value, CultureInfo.CurrentCulture)); }
 		}
 
-		// Any text is accepted; a number in it (e.g. the designer's "ريال 0") is shown in the box's format.
-		public override string Text { get { return Box.Text; } set { decimal d; Box.Text = TryParse(value, out d) ? Display(d) : value; } }
+		// Any text is accepted; a number in it (e.g. the designer's "ريال 0") is shown in the box's format,
+		// and an empty text is the number 0.
+		public override string Text
+		{
+			get { return Box.Text; }
+			set { decimal d; Box.Text = TryParse(value, out d) || string.IsNullOrWhiteSpace(value) ? Display(d) : value; }
+		}
 
 		void Reformat()
 		{

@@ -19,7 +19,7 @@ namespace Janus.Windows.GridEX
 	// in the data items.
 	public class GridEX : UserControl, ISupportInitialize
 	{
-		readonly DataGridView view = new DataGridView();
+		readonly DataGridView view;
 		readonly Label caption = new Label { Dock = DockStyle.Top, TextAlign = ContentAlignment.MiddleCenter, Visible = false };
 		readonly List<GridEXRow> rows = new List<GridEXRow>();
 		readonly List<GridEXColumn> shown = new List<GridEXColumn>();
@@ -39,6 +39,7 @@ namespace Janus.Windows.GridEX
 
 		public GridEX()
 		{
+			view = new RowsView(this);
 			root = new GridEXTable(this, null);
 			Layouts = new GridEXLayoutCollection(this);
 			view.Dock = DockStyle.Fill;
@@ -279,6 +280,23 @@ namespace Janus.Windows.GridEX
 			Rebuild(true);
 		}
 
+		// Mono enters the grid again when a cell editor hands the focus back to it; the grid's
+		// Enter is raised only when the focus comes from outside.
+		bool entered;
+
+		protected override void OnEnter(EventArgs e)
+		{
+			if (entered) return;
+			entered = true;
+			base.OnEnter(e);
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			entered = false;
+			base.OnLeave(e);
+		}
+
 		protected override void OnGotFocus(EventArgs e)
 		{
 			base.OnGotFocus(e);
@@ -510,14 +528,14 @@ namespace Janus.Windows.GridEX
 			finally { updating--; }
 		}
 
-		internal void WriteCell(GridEXRow r, GridEXColumn c, object value)
+		internal void WriteCell(GridEXRow r, GridEXColumn c, object value, bool format = true)
 		{
 			if (r.Item == null) return;
 			if (c.Table == null && IsUnbound && r.Table == root) c = root.Columns[c.Key];
 			if (IsUnbound) UnboundTable();
 			suspendList++;
 			try { DataAccess.Write(r.Item, c.Field, value, c.DataType); } finally { suspendList--; }
-			FormatRow(r);
+			if (format) FormatRow(r);
 		}
 
 		internal void DeleteRow(GridEXRow r)
@@ -611,9 +629,10 @@ namespace Janus.Windows.GridEX
 		{
 			if (updating > 0 || e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= shown.Count) return;
 			GridEXRow r = e.RowIndex < rows.Count ? rows[e.RowIndex] : view.AllowUserToAddRows ? EnsurePending(e.RowIndex) : null;
-			GridEXColumn c = r == null || r == pendingNew ? null : ColumnFor(r, shown[e.ColumnIndex]);
-			if (c == null) return; // a row being added takes all its cells when its edit ends
-			try { WriteCell(r, c, ValueFromView(e.RowIndex, e.ColumnIndex, c)); }
+			GridEXColumn c = r == null ? null : ColumnFor(r, shown[e.ColumnIndex]);
+			if (c == null) return;
+			// A row being added keeps its cells as typed (its editor stays open) until its edit ends.
+			try { WriteCell(r, c, ValueFromView(e.RowIndex, e.ColumnIndex, c), r != pendingNew); }
 			catch (Exception ex) { Trace.WriteLine("GridEX " + Name + ": value not accepted: " + ex.Message); PushRow(r); }
 		}
 
@@ -644,6 +663,7 @@ namespace Janus.Windows.GridEX
 		{
 			if (i < rows.Count) return i < 0 ? null : rows[i];
 			if (i != rows.Count) return null;
+			if (pendingNew != null) CommitNew();
 			object item = null;
 			suspendList++;
 			try
@@ -799,6 +819,25 @@ namespace Janus.Windows.GridEX
 		}
 
 		static string Child(XmlElement e, string name) => e[name] == null ? null : e[name].InnerText;
+
+		// GridEX fills the rows of its DataGridView itself. Mono rebinds a DataGridView when its handle
+		// is made and when the window gets a BindingContext (as a combo cell first opens), which moves
+		// its current cell to the first row: the grid keeps its own current row instead.
+		sealed class RowsView : DataGridView
+		{
+			readonly GridEX grid;
+
+			internal RowsView(GridEX grid) { this.grid = grid; }
+
+			protected override void OnBindingContextChanged(EventArgs e) { }
+
+			protected override void OnHandleCreated(EventArgs e)
+			{
+				grid.updating++;
+				try { base.OnHandleCreated(e); } finally { grid.updating--; }
+				grid.MoveTo(grid.Row, false);
+			}
+		}
 	}
 
 	// Reading and writing the fields of data items: DataRowView columns or object properties.
