@@ -276,8 +276,8 @@ CREATE TABLE IF NOT EXISTS tblPersonnelNonStatementContinuums (
     PersonnelId BIGINT NOT NULL,
     RunDate DATETIME NOT NULL,
     PayItem INT NOT NULL,
-    SavingValue DECIMAL(19,4) NOT NULL DEFAULT 0,
-    PayValue DECIMAL(19,4) NOT NULL DEFAULT 0,
+    SavingValue BIGINT NOT NULL DEFAULT 0,
+    PayValue BIGINT NOT NULL DEFAULT 0,
     SavingPlus BOOLEAN NOT NULL DEFAULT 0,
     FilterId BIGINT NOT NULL DEFAULT 0,
     Calculation INT NOT NULL DEFAULT 0,
@@ -290,8 +290,8 @@ CREATE TABLE IF NOT EXISTS tblGroupNonStatementContinuumsDetail (
     Id BIGINT NOT NULL,
     RunDate DATETIME NOT NULL,
     PayItem INT NOT NULL,
-    SavingValue DECIMAL(19,4) NOT NULL DEFAULT 0,
-    PayValue DECIMAL(19,4) NOT NULL DEFAULT 0,
+    SavingValue BIGINT NOT NULL DEFAULT 0,
+    PayValue BIGINT NOT NULL DEFAULT 0,
     SavingPlus BOOLEAN NOT NULL DEFAULT 0,
     PRIMARY KEY (Id, PayItem),
     CONSTRAINT fkGroupNonStatementContinuumsDetailTitle FOREIGN KEY (Id) REFERENCES tblGroupTitle (Id) ON DELETE CASCADE
@@ -305,7 +305,7 @@ CREATE TABLE IF NOT EXISTS tblPersonnelRaiseDeficit (
     RunDate DATETIME NOT NULL,
     PayItem INT NOT NULL,
     AdjustDate DATETIME NULL,
-    Value DECIMAL(19,4) NOT NULL DEFAULT 0,
+    Value BIGINT NOT NULL DEFAULT 0,
     Time NVARCHAR(9) NULL,
     FilterId BIGINT NOT NULL DEFAULT 0,
     Calculation INT NOT NULL DEFAULT 0,
@@ -319,7 +319,7 @@ CREATE TABLE IF NOT EXISTS tblGroupRaiseDeficitDetail (
     PayItem INT NOT NULL,
     RunDate DATETIME NOT NULL,
     AdjustDate DATETIME NULL,
-    Value DECIMAL(19,4) NOT NULL DEFAULT 0,
+    Value BIGINT NOT NULL DEFAULT 0,
     Time NVARCHAR(9) NULL,
     PRIMARY KEY (Id, PayItem),
     CONSTRAINT fkGroupRaiseDeficitDetailTitle FOREIGN KEY (Id) REFERENCES tblGroupTitle (Id) ON DELETE CASCADE
@@ -695,7 +695,7 @@ BEGIN
 END$$
 
 -- Gives each person the filter of group Id selects the item PayITem from RunDate on, as a row of
--- the group; a row of the same person, month and item is taken over by the group.
+-- the group; a person who already has a row of that month and item is refused as a duplicate (2627).
 CREATE OR REPLACE PROCEDURE spGroupNonStatementContinuumsInsert(IN Id BIGINT, IN RunDate DATETIME, IN PayITem INT,
     IN SavingValue NVARCHAR(30), IN PayValue NVARCHAR(30), IN SavingPlus BOOLEAN, IN FilterGroup TINYINT UNSIGNED)
 BEGIN
@@ -703,9 +703,7 @@ BEGIN
     INSERT INTO tblPersonnelNonStatementContinuums (PersonnelId, RunDate, PayItem, SavingValue, PayValue, SavingPlus, FilterId)
     SELECT g.PersonnelId, RunDate, PayITem, IFNULL(NULLIF(SavingValue, ''), 0), IFNULL(NULLIF(PayValue, ''), 0),
            IFNULL(SavingPlus, 0), Id
-      FROM tmpGroupFilterPersonnel g
-    ON DUPLICATE KEY UPDATE SavingValue = VALUES(SavingValue), PayValue = VALUES(PayValue),
-        SavingPlus = VALUES(SavingPlus), FilterId = VALUES(FilterId);
+      FROM tmpGroupFilterPersonnel g;
     DROP TEMPORARY TABLE tmpGroupFilterPersonnel;
 END$$
 
@@ -756,16 +754,15 @@ BEGIN
 END$$
 
 -- Gives each person the filter of group Id selects the line PayItem of the month RunDate, as a row
--- of the group; a line of the same person, month and item is taken over by the group.
+-- of the group; a person who already has a line of that month and item is refused as a duplicate
+-- (2627).
 CREATE OR REPLACE PROCEDURE spGroupRaiseDeficitInsert(IN FilterGroup TINYINT UNSIGNED, IN Id BIGINT, IN PayItem INT,
     IN AdjustDate DATETIME, IN Value NVARCHAR(30), IN Time NVARCHAR(9), IN RunDate DATETIME)
 BEGIN
     CALL spGroupPersonnel(Id, FilterGroup);
     INSERT INTO tblPersonnelRaiseDeficit (PersonnelId, RunDate, PayItem, AdjustDate, Value, Time, FilterId)
     SELECT g.PersonnelId, RunDate, PayItem, AdjustDate, IFNULL(NULLIF(Value, ''), 0), NULLIF(TRIM(Time), ''), Id
-      FROM tmpGroupFilterPersonnel g
-    ON DUPLICATE KEY UPDATE AdjustDate = VALUES(AdjustDate), Value = VALUES(Value), Time = VALUES(Time),
-        FilterId = VALUES(FilterId);
+      FROM tmpGroupFilterPersonnel g;
     DROP TEMPORARY TABLE tmpGroupFilterPersonnel;
 END$$
 

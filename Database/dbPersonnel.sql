@@ -124,6 +124,8 @@ CREATE TABLE tblPersonnelInterview (
 ) COMMENT = 'مصاحبه پرسنل';
 
 -- One row a person: looks, military service, veterans' standing, introducer, guarantor, ...
+-- Weight is kept as the screen's box shows it, "ddd.dd" (its mask 000.00), since the screen reads
+-- the table's text back into that box.
 CREATE TABLE tblPersonnelAdditional (
     PersonnelId BIGINT NOT NULL PRIMARY KEY,
     HairColor INT NULL,
@@ -158,7 +160,7 @@ CREATE TABLE tblPersonnelAdditional (
     WorkCondition INT NULL,
     Machine INT NULL,
     Membership INT NULL,
-    Weight DOUBLE NULL,
+    Weight NVARCHAR(6) NULL,
     Tall INT NULL,
     PassPortNumber NVARCHAR(15) NULL,
     DrivingCertificateNo NVARCHAR(15) NULL,
@@ -417,7 +419,7 @@ CREATE TABLE tblTraining (
     EndTime NVARCHAR(5) NULL,
     Teacher NVARCHAR(100) NULL,
     Diploma INT NULL,
-    Tuition DECIMAL(19,4) NOT NULL DEFAULT 0,
+    Tuition BIGINT NOT NULL DEFAULT 0,
     Contain NVARCHAR(1000) NULL,
     Comment NVARCHAR(1000) NULL
 ) COMMENT = 'دوره های برگزار شده';
@@ -436,9 +438,9 @@ CREATE TABLE tblPersonnelTraining (
     Evaluation NVARCHAR(200) NULL,
     Mark DECIMAL(5,2) NOT NULL DEFAULT 0,
     GraduationDate DATETIME NULL,
-    Tuition DECIMAL(19,4) NOT NULL DEFAULT 0,
-    MissionValue DECIMAL(19,4) NOT NULL DEFAULT 0,
-    TransportValue DECIMAL(19,4) NOT NULL DEFAULT 0,
+    Tuition BIGINT NOT NULL DEFAULT 0,
+    MissionValue BIGINT NOT NULL DEFAULT 0,
+    TransportValue BIGINT NOT NULL DEFAULT 0,
     Report BOOLEAN NOT NULL DEFAULT 0,
     PRIMARY KEY (PersonnelId, Training),
     CONSTRAINT fkPersonnelTrainingPersonnel FOREIGN KEY (PersonnelId) REFERENCES tblPersonnel (Id),
@@ -505,9 +507,10 @@ CREATE VIEW vwPersonnelJobHistory AS
       LEFT JOIN dbGeneralData.tblPosition po ON po.Id = j.Position
       LEFT JOIN dbGeneralData.tblEmployment em ON em.Id = j.Employment;
 
+-- Average as the screen's box shows it, "dd.dd" (its mask 00.00).
 CREATE VIEW vwPersonnelEducation AS
     SELECT e.PersonnelId, ce.Description AS Certificate, co.Description AS Course, e.StartDate, e.EndDate,
-           e.Average, e.Assessment, i.Description AS Institute, e.InstituteName,
+           LPAD(e.Average, 5, '0') AS Average, e.Assessment, i.Description AS Institute, e.InstituteName,
            ip.Description AS InstitutePlace, e.InstituteAddress
       FROM tblPersonnelEducation e
       LEFT JOIN dbGeneralData.tblCertificate ce ON ce.Id = e.Certificate
@@ -613,10 +616,12 @@ CREATE VIEW vwTrainingNeeds AS
       LEFT JOIN dbGeneralData.tblPosition po ON po.Id = n.Position
       LEFT JOIN dbGeneralData.tblTrainingCourse tc ON tc.Id = n.TrainingCourse;
 
--- A person's courses: Training is the course's text, TrainingId the held course.
+-- A person's courses: Training is the course's text, TrainingId the held course; Mark as the
+-- screen's box shows it, "ddd.dd" (its mask 000.00).
 CREATE VIEW vwPersonnelTraining AS
     SELECT pt.PersonnelId, pt.Training AS TrainingId, tc.Description AS Training, t.StartDate, pt.Evaluation,
-           pt.Mark, pt.GraduationDate, pt.Tuition, pt.MissionValue, pt.TransportValue, pt.Report
+           LPAD(pt.Mark, 6, '0') AS Mark, pt.GraduationDate, pt.Tuition, pt.MissionValue, pt.TransportValue,
+           pt.Report
       FROM tblPersonnelTraining pt
       JOIN tblTraining t ON t.Id = pt.Training
       LEFT JOIN dbGeneralData.tblTrainingCourse tc ON tc.Id = t.TrainingCourse;
@@ -845,7 +850,7 @@ CREATE PROCEDURE spPersonnelAdditionalInsert(IN PersonnelId BIGINT, IN HairColor
     IN GuaranteeLastName NVARCHAR(50), IN GuaranteeIdentificationNumber NVARCHAR(15), IN GuaranteeBirthPlace INT,
     IN GuaranteeIssuePlace INT, IN GuaranteeJob NVARCHAR(50), IN GuaranteeAddress NVARCHAR(100),
     IN GuaranteePhone NVARCHAR(15), IN GuaranteeNumber NVARCHAR(15), IN GuaranteeDate DATETIME, IN Guarantee INT,
-    IN GuaranteeValue DECIMAL(19,4), IN WorkCondition INT, IN Machine INT, IN Membership INT, IN Weight DOUBLE,
+    IN GuaranteeValue DECIMAL(19,4), IN WorkCondition INT, IN Machine INT, IN Membership INT, IN Weight DECIMAL(5,2),
     IN Tall INT, IN PassPortNumber NVARCHAR(15), IN DrivingCertificateNo NVARCHAR(15), IN Language INT)
 BEGIN
     INSERT INTO tblPersonnelAdditional (PersonnelId, HairColor, EyeColor, SkinColor, Physical, ShoeSize,
@@ -859,7 +864,7 @@ BEGIN
         PrerogativeRelation, IntroductionName, IntroductionLastName, GuaranteeName, GuaranteeLastName,
         GuaranteeIdentificationNumber, GuaranteeBirthPlace, GuaranteeIssuePlace, GuaranteeJob, GuaranteeAddress,
         GuaranteePhone, GuaranteeNumber, GuaranteeDate, Guarantee, GuaranteeValue, WorkCondition, Machine,
-        Membership, Weight, Tall, PassPortNumber, DrivingCertificateNo, Language);
+        Membership, LPAD(Weight, 6, '0'), Tall, PassPortNumber, DrivingCertificateNo, Language);
 END$$
 
 CREATE PROCEDURE spPersonnelAdditionalUpdate(IN HairColor INT, IN EyeColor INT, IN SkinColor INT, IN Physical INT,
@@ -870,7 +875,7 @@ CREATE PROCEDURE spPersonnelAdditionalUpdate(IN HairColor INT, IN EyeColor INT, 
     IN GuaranteeLastName NVARCHAR(50), IN GuaranteeIdentificationNumber NVARCHAR(15), IN GuaranteeBirthPlace INT,
     IN GuaranteeIssuePlace INT, IN GuaranteeJob NVARCHAR(50), IN GuaranteeAddress NVARCHAR(100),
     IN GuaranteePhone NVARCHAR(15), IN GuaranteeNumber NVARCHAR(15), IN GuaranteeDate DATETIME, IN Guarantee INT,
-    IN GuaranteeValue DECIMAL(19,4), IN WorkCondition INT, IN Machine INT, IN Membership INT, IN Weight DOUBLE,
+    IN GuaranteeValue DECIMAL(19,4), IN WorkCondition INT, IN Machine INT, IN Membership INT, IN Weight DECIMAL(5,2),
     IN Tall INT, IN PassPortNumber NVARCHAR(15), IN DrivingCertificateNo NVARCHAR(15), IN Language INT,
     IN Criteria BIGINT)
 BEGIN
@@ -887,8 +892,8 @@ BEGIN
            a.GuaranteeJob = GuaranteeJob, a.GuaranteeAddress = GuaranteeAddress, a.GuaranteePhone = GuaranteePhone,
            a.GuaranteeNumber = GuaranteeNumber, a.GuaranteeDate = GuaranteeDate, a.Guarantee = Guarantee,
            a.GuaranteeValue = GuaranteeValue, a.WorkCondition = WorkCondition, a.Machine = Machine,
-           a.Membership = Membership, a.Weight = Weight, a.Tall = Tall, a.PassPortNumber = PassPortNumber,
-           a.DrivingCertificateNo = DrivingCertificateNo, a.Language = Language
+           a.Membership = Membership, a.Weight = LPAD(Weight, 6, '0'), a.Tall = Tall,
+           a.PassPortNumber = PassPortNumber, a.DrivingCertificateNo = DrivingCertificateNo, a.Language = Language
      WHERE a.PersonnelId = Criteria;
 END$$
 
@@ -1188,15 +1193,15 @@ BEGIN
 END$$
 
 -- A line of an imported file: PersonnelId is the personnel number the file holds (a number that
--- names no one is skipped); the times go to that person's month as rows of import FilterId.
+-- names no one is skipped); the times go to that person's month as rows of import FilterId. A
+-- person who already has that day's time of the item is refused as a duplicate (2627).
 CREATE PROCEDURE spPersonnelImportTimeTableInsert(IN PersonnelId NVARCHAR(20), IN RunDate DATETIME,
     IN AdjustDate DATETIME, IN PayItem INT, IN Time NVARCHAR(9), IN FilterId BIGINT)
 BEGIN
     INSERT INTO tblPersonnelTimeTable (PersonnelId, RunDate, AdjustDate, PayItem, Time, FilterId)
     SELECT p.Id, RunDate, IFNULL(AdjustDate, RunDate), PayItem, Time, FilterId
       FROM tblPersonnel p
-     WHERE p.PersonnelNumber = TRIM(PersonnelId)
-    ON DUPLICATE KEY UPDATE Time = VALUES(Time), FilterId = VALUES(FilterId);
+     WHERE p.PersonnelNumber = TRIM(PersonnelId);
 END$$
 
 CREATE PROCEDURE spPersonnelImportTimeTableDelete(IN FilterId BIGINT)
@@ -1511,8 +1516,8 @@ BEGIN
 END$$
 
 -- Gives each person the filter of group Id selects the insurance from RunDate on, under the
--- insurance number the person already has at that insurer; a row of the same insurer and date is
--- taken over by the group.
+-- insurance number the person already has at that insurer; a person who already has a row of that
+-- insurer and date is refused as a duplicate (2627).
 CREATE PROCEDURE spGroupPersonnelInsuranceInsert(IN Id BIGINT, IN FilterGroup TINYINT UNSIGNED, IN RunDate DATETIME,
     IN Insurance NVARCHAR(20), IN Number NVARCHAR(20), IN InsuranceStatus NVARCHAR(20), IN MainInsurance BOOLEAN)
 BEGIN
@@ -1524,9 +1529,7 @@ BEGIN
              WHERE i.PersonnelId = g.PersonnelId AND i.Insurance = Insurance AND NULLIF(i.InsuranceNumber, '') IS NOT NULL
              ORDER BY i.RunDate DESC LIMIT 1),
            NULLIF(Number, ''), NULLIF(InsuranceStatus, ''), IFNULL(MainInsurance, 0), Id
-      FROM tmpGroupFilterPersonnel g
-    ON DUPLICATE KEY UPDATE Number = VALUES(Number), InsuranceStatus = VALUES(InsuranceStatus),
-        MainInsurance = VALUES(MainInsurance), FilterId = VALUES(FilterId);
+      FROM tmpGroupFilterPersonnel g;
     DROP TEMPORARY TABLE tmpGroupFilterPersonnel;
 END$$
 
@@ -1563,8 +1566,8 @@ BEGIN
 END$$
 
 -- Writes (again) the settings of group FilterId for each person its filter selects; the yearly
--- figures are the person's latest earlier setting's, and a setting of the same month is taken
--- over by the group.
+-- figures are the person's latest earlier setting's. A person who already has a setting of that
+-- month is refused as a duplicate (2627).
 CREATE PROCEDURE spGroupPersonnelTimeTableSettingInsert(IN FilterId BIGINT, IN FilterGroup TINYINT UNSIGNED,
     IN RunDate DATETIME, IN AdjustDate DATETIME, IN MonthlyWorkTimes NVARCHAR(10), IN DailyWorkTimes NVARCHAR(10))
 BEGIN
@@ -1577,9 +1580,7 @@ BEGIN
       FROM tmpGroupFilterPersonnel g
       LEFT JOIN tblPersonnelTimeTableSetting p ON p.PersonnelId = g.PersonnelId
        AND p.RunDate = (SELECT MAX(p2.RunDate) FROM tblPersonnelTimeTableSetting p2
-                         WHERE p2.PersonnelId = g.PersonnelId AND p2.RunDate < RunDate)
-    ON DUPLICATE KEY UPDATE AdjustDate = VALUES(AdjustDate), MonthlyWorkTimes = VALUES(MonthlyWorkTimes),
-        DailyWorkTimes = VALUES(DailyWorkTimes), FilterId = VALUES(FilterId);
+                         WHERE p2.PersonnelId = g.PersonnelId AND p2.RunDate < RunDate);
     DROP TEMPORARY TABLE tmpGroupFilterPersonnel;
 END$$
 
@@ -1825,7 +1826,8 @@ CREATE OR REPLACE VIEW vw_rptPersonnel AS
 
 CREATE OR REPLACE VIEW vw_rptPersonnelAdditional AS
     SELECT p.PersonnelNumber, p.Name, p.LastName, hc.Description AS HairColor, ec.Description AS EyeColor,
-           sc.Description AS SkinColor, ph.Description AS Physical, b.Description AS Bodily, a.Weight, a.Tall,
+           sc.Description AS SkinColor, ph.Description AS Physical, b.Description AS Bodily,
+           CAST(a.Weight AS DECIMAL(5,2)) AS Weight, a.Tall,
            ml.Description AS Military, a.MilitaryPlace, a.MilitaryDuration, a.GuaranteeName, a.GuaranteeLastName,
            a.GuaranteeValue, a.PassPortNumber, a.DrivingCertificateNo, l.Description AS Language
       FROM tblPersonnelAdditional a

@@ -420,10 +420,10 @@ namespace Payroll.Tests
                 Assert.True(own.Insert());
                 Assert.True(ownItems.Insert());
                 CRaiseDeficit line = new CRaiseDeficit().Fetch(ids[2], Month).Cast<CRaiseDeficit>().Single();
-                Assert.Equal(new object[] { "3", -1000000m, "01:002:30", new DateTime(2024, 6, 21) },
-                    new object[] { line.PayItem, decimal.Parse(line.Value), line.Time, line.AdjustDate });
+                Assert.Equal(new object[] { "3", "-1000000", "01:002:30", new DateTime(2024, 6, 21) },
+                    new object[] { line.PayItem, line.Value, line.Time, line.AdjustDate });
                 CNonStatementContinuums item = new CNonStatementContinuums().Fetch(ids[2], Month).Cast<CNonStatementContinuums>().Single();
-                Assert.Equal(new object[] { "62", 500000m, true }, new object[] { item.PayItem, decimal.Parse(item.PayValue), item.SavingPlus });
+                Assert.Equal(new object[] { "62", "10000000", "500000", true }, new object[] { item.PayItem, item.SavingValue, item.PayValue, item.SavingPlus });
                 Assert.Equal(Month, new CPersonnelRaiseDeficit().Fetch(ids[2]).Cast<CPersonnelRaiseDeficit>().Single().RunDate);
             }
             finally
@@ -450,6 +450,52 @@ namespace Payroll.Tests
             }
             Assert.Empty(rows("Select PersonnelId From tblPersonnelRaiseDeficit Where PersonnelId In " + People(960031, 960032, 960033)));
             Assert.Empty(rows("Select PersonnelId From tblPersonnelNonStatementContinuums Where PersonnelId In " + People(960031, 960032, 960033)));
+        }
+
+        /// <summary>
+        /// A group line of the month and item of a person's own line is refused as a duplicate: the
+        /// person's line stays as it was and nothing of the group is kept.
+        /// </summary>
+        [Fact]
+        public void GroupRaiseDeficitIsRefusedOverAPersonsOwnLineWhichIsKept()
+        {
+            const string title = "گروه آزمون ۹۶۰۰۴";
+            Clean(title, 960041);
+            string id;
+            BaseClient.OpenConnection(Personnel);
+            try
+            {
+                id = AddPerson(960041, "آزمون۹۶۰۰۴", false, false, false);
+            }
+            finally
+            {
+                BaseClient.CloseConnection();
+            }
+            CPersonnelRaiseDeficit own = new CPersonnelRaiseDeficit { PersonnelId = id, RunDate = Month };
+            own.cRaiseDeficit.Add(new CRaiseDeficit { PayItem = "1", Value = "5000000", Time = "" });
+            CGroupRaiseDeficit group = new CGroupRaiseDeficit();
+            group.cGroupTitle.Description = title;
+            group.cGroupTitle.IssueDate = Month;
+            group.cGroupFilter.Add(new CGroupFilter { FieldId = "1", Condition = "1", FilterValue = "960041" });
+            group.cDetail.Add(new CGroupRaiseDeficitDetail { PayItem = "1", PayItemDesc = "حقوق پایه", RunDate = Month, Value = "-2000000", Time = "" });
+            BaseClient.OpenConnection(Pay);
+            try
+            {
+                Assert.True(own.Insert());
+                using (MessageBoxes boxes = new MessageBoxes())
+                {
+                    Assert.False(group.Insert());
+                    Assert.Contains(boxes.Texts, t => t.Contains(BaseClient.rm.GetString("msgDoplicate")));
+                }
+            }
+            finally
+            {
+                BaseClient.CloseConnection();
+            }
+            Assert.Equal("1:5000000:0", Convert.ToString(Scalar("dbPay",
+                "Select Concat(PayItem, ':', Value, ':', FilterId) From tblPersonnelRaiseDeficit Where PersonnelId = " + id)));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("dbPay", "Select Count(*) From tblGroupTitle Where Description = '" + title + "'")));
+            Clean(title, 960041);
         }
 
         /// <summary>

@@ -149,7 +149,7 @@ namespace Payroll.Tests
             }
             CPersonnelAdditional additional = new CPersonnelAdditional
             {
-                HairColor = "1", EyeColor = "", Military = "1", MilitaryPlace = "تهران", Weight = "72.5", Tall = "", GuaranteeValue = "",
+                HairColor = "1", EyeColor = "", Military = "1", MilitaryPlace = "تهران", Weight = "075.50", Tall = "", GuaranteeValue = "",
                 GuaranteeName = "حسین", Language = "1"
             };
             additional.EditId[0] = id;
@@ -164,7 +164,7 @@ namespace Payroll.Tests
             try
             {
                 CPersonnelAdditional read = additional.Fetch(id).Cast<CPersonnelAdditional>().Single();
-                Assert.Equal(new[] { "1", "6", 72.5.ToString(), "حسین", "" }, new[] { read.HairColor, read.EyeColor, read.Weight, read.GuaranteeName, read.SkinColor });
+                Assert.Equal(new[] { "1", "6", "075.50", "حسین", "" }, new[] { read.HairColor, read.EyeColor, read.Weight, read.GuaranteeName, read.SkinColor });
             }
             finally
             {
@@ -308,12 +308,12 @@ namespace Payroll.Tests
                 education = new CEducation
                 {
                     PersonnelId = id, Institute = "1", InstitutePlace = "1", Certificate = "4", Course = "9",
-                    StartDate = new DateTime(2005, 9, 23), EndDate = new DateTime(2009, 6, 21), Average = "17.25", Assessment = true
+                    StartDate = new DateTime(2005, 9, 23), EndDate = new DateTime(2009, 6, 21), Average = "09.75", Assessment = true
                 };
                 Assert.True(education.Insert());
                 CEducation read = education.Fetch(id).Cast<CEducation>().Single();
                 Assert.Equal(new[] { "کارشناسی", "مهندسی کامپیوتر", "دانشگاه تهران", "تهران" }, new[] { read.Certificate, read.Course, read.Institute, read.InstitutePlace });
-                Assert.Equal(17.25m, decimal.Parse(read.Average));
+                Assert.Equal("09.75", read.Average);
 
                 using (MessageBoxes boxes = new MessageBoxes())
                 {
@@ -425,7 +425,8 @@ namespace Payroll.Tests
                 id = AddPerson(950071, "مهدی", "یزدانی");
                 Assert.True(training.Insert());
                 CTraining course = training.Fetch().Cast<CTraining>().Single(t => t.InstituteName == "مرکز آموزش آزمون ۹۵۰۰۷۱");
-                Assert.Equal(new[] { "ایمنی و بهداشت کار", "سازمان آموزش فنی و حرفه ای", "گواهی پایان دوره" }, new[] { course.TrainingCourse, course.Institute, course.Diploma });
+                Assert.Equal(new[] { "ایمنی و بهداشت کار", "سازمان آموزش فنی و حرفه ای", "گواهی پایان دوره", "2500000" },
+                    new[] { course.TrainingCourse, course.Institute, course.Diploma, course.Tuition });
                 trainingId = course.Id;
                 training.EditId[0] = trainingId;
                 training.Tuition = "3000000";
@@ -433,13 +434,13 @@ namespace Payroll.Tests
 
                 personTraining = new CpersonnelTraining
                 {
-                    PersonnelId = id, TrainingId = trainingId, Evaluation = "عالی", Mark = "18.5", GraduationDate = new DateTime(2024, 6, 3),
+                    PersonnelId = id, TrainingId = trainingId, Evaluation = "عالی", Mark = "017.50", GraduationDate = new DateTime(2024, 6, 3),
                     MissionValue = "500000", Report = true
                 };
                 Assert.True(personTraining.Insert());
                 CpersonnelTraining read = personTraining.Fetch(id).Cast<CpersonnelTraining>().Single();
                 Assert.Equal(new[] { trainingId, "ایمنی و بهداشت کار", "عالی" }, new[] { read.TrainingId, read.Training, read.Evaluation });
-                Assert.Equal(18.5m, decimal.Parse(read.Mark));
+                Assert.Equal(new[] { "017.50", "0", "500000", "0" }, new[] { read.Mark, read.Tuition, read.MissionValue, read.TransportValue });
 
                 personTraining.EditId = new object[] { id, trainingId };
                 personTraining.Evaluation = "خوب";
