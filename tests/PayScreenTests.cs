@@ -394,6 +394,8 @@ namespace Payroll.Tests
                 using (PayScreen screen = new PayScreen("GroupRaiseDeficit"))
                 {
                     GridEX lines = screen.Get<GridEX>("grdDetail");
+                    // The filter's buttons read in Persian, as in PersonnelManagement.
+                    Assert.Equal(new[] { "افزودن", "به\u200Cروزرسانی" }, new[] { screen.Find<Button>("btnAdd").Text, screen.Find<Button>("btnUpdate").Text });
                     screen.Call("NewFunction");
                     screen.Get<BaseTools.GroupTitle>("gptTitle").Description.Text = title;
                     PayScreen.Date(screen.Get<FADatePicker>("fdpRunDate"), PayTests.Month);

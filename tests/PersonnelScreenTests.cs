@@ -362,12 +362,19 @@ namespace Payroll.Tests
                 s.Call("SaveFunction");
                 Assert.Equal(Strings("msgMedicalHistory"), s.Error("grdMedicalHistory"));
 
+                // A tick with no comment is a saved history: it can be edited and deleted.
                 items.Row = 1;
                 items.GetRow(1).Cells["Accept"].Value = true;
+                s.Call("SaveFunction");
+                Assert.Equal("", Scalar("Select Comment From tblPersonnelMedicalHistory Where PersonnelId = " + id));
+                Assert.Equal(true, items.GetRow(1).Cells["Accept"].Value);
+                BaseTools.ToolStrip toolbar = s.Get<BaseTools.ToolStrip>("tlsMedicalHistory");
+                Assert.Equal(new[] { true, true }, new[] { toolbar.tlbEdit.Enabled, toolbar.tlbDelete.Enabled });
+
+                s.Call("EditFunction");
                 items.GetRow(1).Cells["Comment"].Value = "کنترل شده";
                 s.Call("SaveFunction");
                 Assert.Equal("کنترل شده", Scalar("Select Comment From tblPersonnelMedicalHistory Where PersonnelId = " + id));
-                Assert.Equal(true, items.GetRow(1).Cells["Accept"].Value);
 
                 s.Call("DeleteFunction");
                 Assert.Equal(0L, Convert.ToInt64(Scalar("Select Count(*) From tblPersonnelMedicalHistory Where PersonnelId = " + id)));

@@ -561,7 +561,7 @@ namespace BaseTools
             // tlpTitle
             // 
             this.tlpTitle.ColumnCount = 7;
-            foreach (float width in new float[] { 75F, 180F, 55F, 100F, 45F, 170F })
+            foreach (float width in new float[] { 75F, 180F, 55F, 100F, 70F, 170F })
                 this.tlpTitle.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
             // The rest of the width, so that the last column keeps its own (as in tlpFilter).
             this.tlpTitle.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));

@@ -154,10 +154,10 @@ namespace PersonnelManagement
                                                   ((CPersonnelMedicalHistory) cprsMedical.cPersonnelMedicalHistory[i]).
                                                       Comment
                                               });
-                // A non-empty comment marks the employee as having a saved history.
+                // A saved answer (a non-empty Accept) marks the employee as having a saved history.
                 // grdPersonnel_SelectionChanged reads this flag to choose between the New state
                 // and the Edit/Delete state.
-                if (((CPersonnelMedicalHistory) cprsMedical.cPersonnelMedicalHistory[i]).Comment != "")
+                if (((CPersonnelMedicalHistory) cprsMedical.cPersonnelMedicalHistory[i]).Accept != "")
                 {
                     checkMedical = true;
                 }
@@ -615,7 +615,7 @@ namespace PersonnelManagement
                 if (grdMedicalHistory.RowCount > 0)
                 {
                     grdMedicalHistory.Row = 0;
-                    // With no commented item the employee is treated as new and only New is
+                    // With no saved item the employee is treated as new and only New is
                     // enabled. Otherwise the "Save" state is used, which enables Edit and Delete.
                     if(!checkMedical)
                         ToolStripButton_Enabled("None");

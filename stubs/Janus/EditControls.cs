@@ -128,7 +128,7 @@ namespace Janus.Windows.GridEX.EditControls
 	public class MultiColumnCombo : EditBoxBase, ISupportInitialize
 	{
 		readonly GridEX list = new GridEX { AllowEdit = InheritableBoolean.False };
-		ToolStripDropDown popup;
+		ListDropDown popup;
 		ToolStripControlHost host;
 		string displayMember;
 		object dataSource;
@@ -145,7 +145,7 @@ namespace Janus.Windows.GridEX.EditControls
 			list.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter) PickFromList();
-				else if (e.KeyCode == Keys.Escape && popup != null) popup.Close();
+				else if (e.KeyCode == Keys.Escape && popup != null) popup.CloseList();
 			};
 		}
 
@@ -249,7 +249,7 @@ namespace Janus.Windows.GridEX.EditControls
 			if (popup == null)
 			{
 				host = new ToolStripControlHost(list) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-				popup = new ToolStripDropDown { Padding = Padding.Empty };
+				popup = new ListDropDown { Padding = Padding.Empty };
 				popup.Items.Add(host);
 			}
 			host.Size = new Size(Math.Max(Width, 250), 200);
@@ -262,8 +262,21 @@ namespace Janus.Windows.GridEX.EditControls
 		{
 			if (list.Row < 0) return;
 			SelectRow(list.Row);
-			if (popup != null) popup.Close();
+			if (popup != null) popup.CloseList();
 			Box.Focus();
+		}
+
+		// Under Mono an open drop-down takes every key first: here the list keeps its keys, and as Mono
+		// leaves the keyboard with a drop-down that code closes, a click on its item gives it back.
+		sealed class ListDropDown : ToolStripDropDown
+		{
+			public void CloseList()
+			{
+				OnItemClicked(new ToolStripItemClickedEventArgs(Items[0]));
+				Close(ToolStripDropDownCloseReason.ItemClicked);
+			}
+
+			protected override bool ProcessDialogKey(Keys keyData) => false;
 		}
 	}
 }
