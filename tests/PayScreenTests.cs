@@ -144,6 +144,7 @@ namespace Payroll.Tests
                     screen.Filter("نام خانوادگی", "Like", lastName);
                     screen.Call("SaveFunction");
                     Assert.Equal("Warning", grid.CurrentLayout.Key);
+                    Assert.True(grid.Controls.OfType<DataGridView>().Single().CanFocus, "the warnings take the mouse and keys");
                     Assert.Equal(new[] { "980012" }, Enumerable.Range(0, grid.RowCount).Select(i => Convert.ToString(grid.GetRow(i).Cells["PersonnelNumber"].Value)));
                     Assert.Equal(0L, Count("Select Count(*) From tblGroupTitle Where Description = '" + title + "'"));
 

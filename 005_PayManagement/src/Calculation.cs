@@ -93,20 +93,20 @@ namespace PayManagement
             this.fltFilter.Dock = DockStyle.Fill;
             this.fltFilter.Name = "fltFilter";
             // 
-            // prgProgress and lblCalculationProgress
+            // prgProgress at the bottom; lblCalculationProgress under the system date, where its messages stay in sight
             // 
             this.prgProgress.Dock = DockStyle.Bottom;
             this.prgProgress.Name = "prgProgress";
-            this.lblCalculationProgress.Dock = DockStyle.Bottom;
+            this.lblCalculationProgress.Dock = DockStyle.Top;
             this.lblCalculationProgress.Name = "lblCalculationProgress";
             this.lblCalculationProgress.Size = new Size(714, 20);
             // 
             // Calculation
             // 
             this.Controls.Add(this.fltFilter);
+            this.Controls.Add(this.lblCalculationProgress);
             this.Controls.Add(flpMonth);
             this.Controls.Add(this.gptGroupTitle);
-            this.Controls.Add(this.lblCalculationProgress);
             this.Controls.Add(this.prgProgress);
             this.Name = "Calculation";
             this.Size = new Size(714, 340);

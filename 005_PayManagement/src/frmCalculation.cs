@@ -522,6 +522,8 @@ namespace PayManagement
             grdCalculation.Layouts[layoutName].SetDataBinding(grdCalculation.Layouts[layoutName].DataSource, "");
             grdCalculation.Layouts[layoutName].IsCurrentLayout = true;
             grdCalculation.Refetch();
+            // The warnings can be scrolled even while an entry (New, Edit) keeps the group titles disabled.
+            grdCalculation.Enabled = layoutName == "Warning" || !calculation1.Enabled;
 
             // Column captions are translated again after each layout switch.
             Methods.setText(rm, grdCalculation);
