@@ -15,11 +15,11 @@ namespace BaseTools
         public static void CreateExcelFile(string title, string filePath, GridEX grid, DataRow[] dr)
         {
             MsExcel.Application app = new Microsoft.Office.Interop.Excel.Application();//Create new excel application
+            CultureInfo saveCultureInfo = Thread.CurrentThread.CurrentCulture;
             try
             {
                 MsExcel.Workbooks wbs = app.Workbooks;
 
-                CultureInfo saveCultureInfo = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
                 MsExcel._Workbook wb = wbs.Add(MsExcel.XlWBATemplate.xlWBATWorksheet);
@@ -66,7 +66,8 @@ namespace BaseTools
                 // Column letters come from character codes: 64 + 3 gives 'C', so the title spans
                 // A1:C1. Single letters only reach Z, which allows at most 26 shown columns.
                 MsExcel.Range r = ws.get_Range("A1", Convert.ToChar(64 + i).ToString() + "1");
-                r.ColumnWidth = width1;
+                for (int k = 0; k < i; k++)
+                    ws.get_Range(Convert.ToChar(65 + k).ToString() + "1", Convert.ToChar(65 + k).ToString() + "1").ColumnWidth = width1[k];
                 r.Merge(i);
                 r.Value2 = title;
                 r.Font.Bold = true;
@@ -123,10 +124,10 @@ namespace BaseTools
                 // prompting.
                 wb.Close(false, Type.Missing, Type.Missing);
                 app.UserControl = false;
-                Thread.CurrentThread.CurrentCulture = saveCultureInfo;
             }
             finally
             {
+                Thread.CurrentThread.CurrentCulture = saveCultureInfo;
                 // Quit runs even on failure, so the Excel process is not left running.
                 app.Quit();
             }
