@@ -438,8 +438,10 @@ namespace BaseTools
                     else if (cCtrl is ComboBox && cCtrl.Focused)
                         ((ComboBox)cCtrl).SelectedIndex = -1;
                     else if (cCtrl is TextBox && cCtrl.Parent is FADatePicker && cCtrl.Focused)
-                        ((FADatePicker)cCtrl.Parent).SelectedDateTime =
-                            ((FADatePicker)cCtrl.Parent).SelectedDateTime.AddHours(1);
+                    {
+                        cCtrl.Text = "";
+                        ((FAContainerComboBox)(FADatePicker)(cCtrl.Parent)).Text = "";
+                    }
             }
             catch
             {
