@@ -629,15 +629,17 @@ namespace BaseTools
         {
             int firstIndex = 0, lastIndex = 0;
                 firstIndex = connectionString.IndexOf("Initial Catalog=", 0);
-                if (firstIndex > 0)
+                if (firstIndex >= 0)
                 {
                     lastIndex = connectionString.IndexOf(";", firstIndex);
+                    if (lastIndex < 0) lastIndex = connectionString.Length;
                     return connectionString.Substring(firstIndex + 16, lastIndex - (firstIndex + 16));
                 }
                 else
                 {
                     firstIndex = connectionString.IndexOf("Database=", 0);
                     lastIndex = connectionString.IndexOf(";", firstIndex);
+                    if (lastIndex < 0) lastIndex = connectionString.Length;
                     return connectionString.Substring(firstIndex + 9, lastIndex - (firstIndex + 9));
                 }
         }
