@@ -53,7 +53,7 @@ namespace Setup
                             if (System.IO.File.Exists(path + "\\Database Installation Wizard\\DatabaseInstallationWizard.exe"))
                             {
                                 //Permissions
-                                SetPermissions(path);
+                                SetPermissions(path + "\\Database Installation Wizard\\Databases");
 
                                 //Execute PayManagement
                                 p = Process.Start(Application.StartupPath + "\\Prerequisite\\PayManagement_Setup.msi");
