@@ -696,7 +696,9 @@ namespace PayManagement
                     {
                         grdDetail.AddItem(((CGroupRaiseDeficitDetail)ccDetail[i]).PayItem,
                             ((CRaiseDeficit)ccDetail[i]).Value, ((CRaiseDeficit)ccDetail[i]).Time,
-                            Date.PersianDate(Convert.ToDateTime(((CRaiseDeficit)ccDetail[i]).AdjustDate)));
+                            System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft
+                            ? Date.PersianDate(Convert.ToDateTime(((CRaiseDeficit)ccDetail[i]).AdjustDate))
+                            : Date.DefaultDate(Convert.ToDateTime(((CRaiseDeficit)ccDetail[i]).AdjustDate)));
                     }
                 }
 
