@@ -243,6 +243,7 @@ namespace PayManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
         /// <summary>
