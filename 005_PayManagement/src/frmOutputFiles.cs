@@ -238,7 +238,9 @@ namespace PayManagement
                                 break;
                             }
 
-                        case "Bank":
+                        case "OtherBanks":
+                        case "Maskan":
+                        case "Melat":
                             {
                                 if (!CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Bank", CGeneral.IdentityItem.Insert))
                                 {
@@ -254,7 +256,8 @@ namespace PayManagement
                                 break;
                             }
 
-                        case "Tax":
+                        case "Tax1":
+                        case "Tax1Summary":
                             {
                                 if (!CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Tax", CGeneral.IdentityItem.Insert))
                                 {
@@ -1111,7 +1114,7 @@ namespace PayManagement
                         // 5-6 and 8-9 give yy, mm and dd, so the name becomes "FL" + yymmdd +
                         // ".pay".
                         string date = Date.PersianDate(otpFile.IssueDate.SelectedDateTime).Substring(2, 2) + Date.PersianDate(otpFile.IssueDate.SelectedDateTime).Substring(5, 2) + Date.PersianDate(otpFile.IssueDate.SelectedDateTime).Substring(8, 2);
-                        otpFile.FilePath.Text = folderBrowserDialog1.SelectedPath + @"FL" + date + ".pay";
+                        otpFile.FilePath.Text = folderBrowserDialog1.SelectedPath + @"\FL" + date + ".pay";
                     }
                 }
                 else
