@@ -322,6 +322,7 @@ namespace PayManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
@@ -774,7 +775,7 @@ namespace PayManagement
                     // AdjustDate. The grid is unbound and filled only here.
                     grdRaise.AddItem(new object[] { cRaise.PayItem, cRaise.Value, cRaise.Time,
                         Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft ?
-                Date.PersianDate(Convert.ToDateTime(cRaise.AdjustDate)) : cRaise.AdjustDate.ToShortDateString() });
+                Date.PersianDate(Convert.ToDateTime(cRaise.AdjustDate)) : Date.DefaultDate(Convert.ToDateTime(cRaise.AdjustDate)) });
                 }
             }
             else
