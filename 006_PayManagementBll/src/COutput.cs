@@ -163,8 +163,8 @@ namespace PayManagementBll
         {
             DataSet dt = new DataSet();
             BaseTools.SqlClient.OpenConnection(PayManagementDatabase.ConnectionString);
-            SqlDataAdapter sqlDaPersonnel = new SqlDataAdapter("Select WorkshopCode DSW_ID,  datepart(month,date) DSW_YY, "
-                + "datepart(month,date) DSW_MM, '1' DSW_LISTNO, InsuranceNumber DSW_ID1, Name DSW_FNAME, LastName DSW_LNAME,"
+            SqlDataAdapter sqlDaPersonnel = new SqlDataAdapter("Select WorkshopCode DSW_ID,  convert(nvarchar,date) DSW_YY, "
+                + "convert(nvarchar,date) DSW_MM, '1' DSW_LISTNO, InsuranceNumber DSW_ID1, Name DSW_FNAME, LastName DSW_LNAME,"
                 + "FatherName DSW_DNAME, IdentificationNumber DSW_IDNO, IssuePlace DSW_IDPLC, convert(nvarchar,BirthDate) DSW_IDATE, Sex DSW_SEX, "
                 + "Nationality DSW_NAT, Position DSW_OCP, convert(nvarchar,EmploymentDate) DSW_SDATE, convert(nvarchar,cutDate) DSW_EDATE,Work_2 DSW_DD, "
                 + "DailyWage DSW_ROOZ, Continuum DSW_MAH, Raise DSW_MAZ, RaiseWage DSW_MASH, Pay DSW_TOTL,_Insurance DSW_BIME,0 DSW_PRATE "
@@ -190,11 +190,10 @@ namespace PayManagementBll
                             break;
 
                         case "DSW_YY":
-                            dr1[dc.ColumnName] = "87";
+                            dr1[dc.ColumnName] = BaseTools.Date.PersianDate(Convert.ToDateTime(dr[dc.ColumnName])).Substring(2, 2);
                             break;
                         case "DSW_MM":
-                            dr1[dc.ColumnName] = "1";
-                            Convert.ToInt16(BaseTools.Date.PersianDate(Convert.ToDateTime(dr[dc.ColumnName])).Substring(5, 2));
+                            dr1[dc.ColumnName] = Convert.ToInt16(BaseTools.Date.PersianDate(Convert.ToDateTime(dr[dc.ColumnName])).Substring(5, 2));
                             break;
 
                         case "DSW_IDATE":
@@ -567,6 +566,7 @@ namespace PayManagementBll
                             if (Convert.ToBoolean(gr.Cells["Sum"].Text))
                             {
                                 sum += Convert.ToInt32(fieldValue);
+                                if (fieldPrefix == "") fieldPrefix = " ";
                                 strTemp += fieldValue.ToString().PadLeft(Convert.ToInt16(fieldSize), Convert.ToChar(fieldPrefix));
                             }
                             else
@@ -937,7 +937,7 @@ namespace PayManagementBll
                     string dateLeaving = sqlDR["LeavingWorkDate"].ToString();
                     if (dateLeaving != "")
                     {
-                        if (strSelect.Substring(13, 7).ToString() == dateLeaving.Substring(0, 6).ToString())
+                        if (BaseTools.Date.PersianDate(Convert.ToDateTime(strSelect.Substring(13, 10))).Substring(0, 7) == BaseTools.Date.PersianDate(Convert.ToDateTime(dateLeaving)).Substring(0, 7))
                             strTemp += "1,";
                         else
                             strTemp += "0,";
