@@ -78,7 +78,8 @@ namespace PayManagementBll
             var Command = new SqlCommand("Select * From dbPay.dbo.tblSystemSetting", SqlClient.sqlCon);
             try
             {
-                var Reader = Command.ExecuteReader();
+                using (var Reader = Command.ExecuteReader())
+                {
                 var Collection = new CCollection();
                 while (Reader.Read())
                 {
@@ -96,6 +97,7 @@ namespace PayManagementBll
                 }
                 Reader.Close();
                 return Collection;
+                }
             }
             catch (SqlException E)
             {
