@@ -54,10 +54,9 @@ namespace PayManagementBll.NonStatementContinuums
         }
         public SqlCommand GroupInsert(SqlCommand sqlCom, long Id,short FilterGroup)
         {
-            // The @FilterGroup parameter is always sent as 1 here; the FilterGroup argument is not
-            // read.
+            // The @FilterGroup parameter is sent from the FilterGroup argument.
             return SqlClient.MakeProcedure(sqlCom, "spGroupNonStatementContinuumsInsert", new string[] { "@Id", "@RunDate", "@PayITem", "@SavingValue", "@PayValue", "@SavingPlus", "@FilterGroup" }
-                                                         , new object[] { Id,_RunDate, PayItem,Methods.setValue(SavingValue,0), Methods.setValue(PayValue,0), SavingPlus,1 });
+                                                         , new object[] { Id,_RunDate, PayItem,Methods.setValue(SavingValue,0), Methods.setValue(PayValue,0), SavingPlus,FilterGroup });
         }
 
         #endregion
