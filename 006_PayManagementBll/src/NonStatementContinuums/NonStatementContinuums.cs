@@ -424,6 +424,8 @@ namespace PayManagementBll.NonStatementContinuums
                 }
                 if(flag)
                     sqlTran.Commit();
+                else
+                    sqlTran.Rollback();
                 return flag;
             }
             catch (SqlException e)
@@ -488,6 +490,8 @@ namespace PayManagementBll.NonStatementContinuums
                 }
                 if (flag)
                     sqlTran.Commit();
+                else
+                    sqlTran.Rollback();
                 return flag;
             }
             catch (SqlException exception)
