@@ -152,12 +152,13 @@ namespace PayManagementBll.RaiseDeficit
             bool Out = false;
             SqlCommand sqlCom;
             SqlCommand sqlCom1;
+            SqlTransaction Tr = null;
             try
             {
                 sqlCom = new SqlCommand("", SqlClient.sqlCon);
                 sqlCom1 = new SqlCommand("", SqlClient.sqlCon);
                 sqlCom.CommandType = CommandType.StoredProcedure;
-                SqlTransaction Tr = SqlClient.sqlCon.BeginTransaction();
+                Tr = SqlClient.sqlCon.BeginTransaction();
                 sqlCom.Transaction = Tr;
                 sqlCom1.Transaction = Tr;
 
@@ -196,7 +197,9 @@ namespace PayManagementBll.RaiseDeficit
             }
             catch (SqlException Ex)
             {
-                // This handler does not roll back the open transaction.
+                // This handler rolls back the open transaction.
+                if (Tr != null)
+                    Tr.Rollback();
                 SqlClient.ExceptionMessage(Ex.Number, new byte[] { 10 });
                 return false;
             }
