@@ -103,6 +103,8 @@ namespace PayManagementBll.RaiseDeficit
                 }
                 if (flag)
                     sqlTran.Commit();
+                else
+                    sqlTran.Rollback();
                 return flag;
             }
             catch (SqlException e)
@@ -171,6 +173,8 @@ namespace PayManagementBll.RaiseDeficit
                 }
                 if (flag)
                     sqlTran.Commit();
+                else
+                    sqlTran.Rollback();
                 return flag;
             }
             catch (SqlException exception)
