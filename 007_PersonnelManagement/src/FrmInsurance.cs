@@ -270,6 +270,7 @@ namespace PersonnelManagement
                 // The Delete button's checked mark is cleared whether or not the delete succeeded.
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
