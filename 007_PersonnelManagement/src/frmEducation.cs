@@ -898,6 +898,7 @@ namespace PersonnelManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
