@@ -275,7 +275,8 @@ namespace PersonnelManagement
                     grdInterview_SelectionChanged(this, new System.EventArgs());
                 }
                 ToolStripButton_Enabled("AfterDelete");
-                ToolStripButtonEnabled();                
+                ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
         /// <summary>
