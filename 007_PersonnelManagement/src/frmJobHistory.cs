@@ -202,6 +202,7 @@ namespace PersonnelManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
