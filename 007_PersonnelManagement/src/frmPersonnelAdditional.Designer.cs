@@ -706,7 +706,8 @@ namespace PersonnelManagement
         private void Date_KeyPress(object sender, KeyPressEventArgs e)
         {
             //Check Digit
-           e.Handled= Date.checkDate(e.KeyChar);
+           if (sender is FADatePicker)
+               e.Handled= Date.checkDate(e.KeyChar);
 
         }
 
