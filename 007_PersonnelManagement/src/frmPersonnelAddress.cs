@@ -846,6 +846,7 @@ namespace PersonnelManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
 
         }
