@@ -177,8 +177,8 @@ namespace PersonnelManagement
             {
                 ToolStripButton_Enabled("Cancel");
                 Controls_Enabled("Cancel");
-                ApplyAccessLevel();
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
                 // Reloading the fields from the current row discards any unsaved edits.
                 grdRelationships_SelectionChanged(this, System.EventArgs.Empty);
                 grdPersonnel.Focus();
@@ -278,6 +278,7 @@ namespace PersonnelManagement
                 // The Checked mark set for Delete is cleared whatever the outcome.
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
