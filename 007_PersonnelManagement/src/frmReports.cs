@@ -232,7 +232,8 @@ namespace PersonnelManagement
 
                     //training & proficiency
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training and Proficiency Reports",
+                    if (trvReports.Nodes["Training_Proficiency"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training and Proficiency Reports",
                          CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Training_Proficiency"].ForeColor = System.Drawing.Color.Gray;
 
@@ -1705,6 +1706,7 @@ namespace PersonnelManagement
                     // FieldName is cleared on every selection so the extra field list set for
                     // TimesTables does not carry over to other nodes.
                     FieldName = null;
+                    rptReports.ReportName = "";
                     switch (trvReports.SelectedNode.Name)
                     {
                         case "PersonnelIdentification":
