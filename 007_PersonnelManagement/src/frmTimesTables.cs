@@ -568,6 +568,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("AfterDelete");
 
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
@@ -630,11 +631,11 @@ namespace PersonnelManagement
             {
                 ToolStripButton_Enabled("Cancel");
                 Controls_Enabled("Cancel");
-                ApplyAccessLevel();
 
                 // Buttons are recomputed from the loaded sheets, and reloading the selected sheet
                 // throws away unsaved edits.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
                 grdTimesTables_SelectionChanged(this, EventArgs.Empty);
 
                 grdPersonnel.Focus();
