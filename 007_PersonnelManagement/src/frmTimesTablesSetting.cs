@@ -199,8 +199,8 @@ namespace PersonnelManagement
             {
                 ToolStripButton_Enabled("Cancel");
                 Controls_Enabled("Cancel");
-                ApplyAccessLevel();
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
                 grdTimesTablesSetting_SelectionChanged(this, EventArgs.Empty);
                 grdPersonnel.Focus();
             }
@@ -344,6 +344,7 @@ namespace PersonnelManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 
