@@ -177,6 +177,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("Cancel");
                 Controls_Enabled("Cancel");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
                 // This refills the combos from the selected row, so edits made before Cancel are
                 // thrown away.
                 grdTrainingNeeds_SelectionChanged(this, System.EventArgs.Empty);
