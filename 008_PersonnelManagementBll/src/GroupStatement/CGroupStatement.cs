@@ -196,6 +196,11 @@ namespace PersonnelManagementBll.GroupStatement
                 SqlClient.ExceptionMessage(ex.Number, 10);
                 return false;
             }
+            catch (Exception)
+            {
+                trans.Rollback();
+                throw;
+            }
         }   
         public bool Delete()
         {
