@@ -148,6 +148,8 @@ namespace PersonnelManagementBll.Personnel
                 BaseInformationManagementBll.CCollection personnelCol = 
                     new BaseInformationManagementBll.CCollection();
 
+				try
+				{
 				while(sqlReader.Read())
 				{
 
@@ -179,7 +181,11 @@ namespace PersonnelManagementBll.Personnel
 				    personnelCol.Add(personnel);
 
 				}        
-				sqlReader.Close();               
+				}
+				finally
+				{
+					sqlReader.Close();
+				}
 				return personnelCol;
 
             }
