@@ -123,7 +123,8 @@ namespace PersonnelManagementBll.Statement
                                                      new object[7] { _PersonnelId, _RunDate, _Insurance, _InsuranceNumber, _Numbers, _InsuranceStatus, _MainInsurance });
                     // Any rows returned by the procedure are treated as a conflict. Their Name and
                     // LastName values are listed in the warning, and the save reports failure.
-                    SqlDataReader dataReader = sqlCom.ExecuteReader();
+                    using (SqlDataReader dataReader = sqlCom.ExecuteReader())
+                    {
                     nameInsurance = "";
                     if (dataReader.HasRows)
                     {
@@ -137,6 +138,7 @@ namespace PersonnelManagementBll.Statement
                     }
                     dataReader.Close();
                     return true;
+                    }
                 }
                 catch (SqlException ex)
                 {
@@ -176,7 +178,8 @@ namespace PersonnelManagementBll.Statement
                     sqlCom = SqlClient.MakeProcedure(sqlCom, "spPersonnelInsuranceUpdate",
                                                      new string[9] { "@PersonnelId", "@Insurance", "@RunDate", "@InsuranceNumber", "@Number", "@InsuranceStatus", "@MainInsurance", "@Criteria1", "@Criteria2" },
                                                      new object[9] { _PersonnelId, _Insurance, _RunDate, _InsuranceNumber, _Numbers, _InsuranceStatus, _MainInsurance, EditId[0], EditId[1] });
-                    SqlDataReader dataReader = sqlCom.ExecuteReader();
+                    using (SqlDataReader dataReader = sqlCom.ExecuteReader())
+                    {
                     nameInsurance = "";
                     if (dataReader.HasRows)
                     {
@@ -190,6 +193,7 @@ namespace PersonnelManagementBll.Statement
                     }
                     dataReader.Close();
                     return true;
+                    }
                 }
                 catch (SqlException ex)
                 {
