@@ -47,7 +47,7 @@ public class SqlConnection : IDisposable
 
     public SqlTransaction BeginTransaction()
     {
-        return new SqlTransaction(SqlException.Run(() => Inner.BeginTransaction()));
+        return new SqlTransaction(SqlException.Run(() => Inner.BeginTransaction()), this);
     }
 
     public void Dispose()
@@ -60,19 +60,25 @@ public class SqlTransaction : IDisposable
 {
     internal readonly MySqlTransaction Inner;
 
-    internal SqlTransaction(MySqlTransaction inner)
+    internal SqlTransaction(MySqlTransaction inner, SqlConnection connection)
     {
         Inner = inner;
+        Connection = connection;
     }
+
+    /// <summary>The connection that began it; null once it is committed or rolled back.</summary>
+    public SqlConnection Connection { get; private set; }
 
     public void Commit()
     {
         SqlException.Run(() => { Inner.Commit(); return 0; });
+        Connection = null;
     }
 
     public void Rollback()
     {
         SqlException.Run(() => { Inner.Rollback(); return 0; });
+        Connection = null;
     }
 
     public void Dispose()

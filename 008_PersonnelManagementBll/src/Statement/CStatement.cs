@@ -71,10 +71,11 @@ namespace PersonnelManagementBll.Statement
             SqlCommand sqlCommand=new SqlCommand("", SqlClient.sqlCon);
             SqlDataReader sqlDataReader;
             bool PayItemIsEmpty = false;
+            SqlTransaction myTrans = null;
             try
             {
                 sqlCom.CommandType = System.Data.CommandType.StoredProcedure;
-                SqlTransaction myTrans = SqlClient.sqlCon.BeginTransaction();
+                myTrans = SqlClient.sqlCon.BeginTransaction();
                 sqlCom.Transaction = myTrans;
                 sqlCommand.Transaction = myTrans;
                 // Id is still 0 here on a new object; the procedure returns the new key through
@@ -122,6 +123,8 @@ namespace PersonnelManagementBll.Statement
             }
             catch (SqlException e)
             {
+                if (myTrans != null && myTrans.Connection != null)
+                    myTrans.Rollback();
                 SqlClient.ExceptionMessage(e.Number, new Byte[] { });
                 return false;
             }
@@ -197,9 +200,9 @@ namespace PersonnelManagementBll.Statement
                     SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
                     SqlTransaction myTrans = SqlClient.sqlCon.BeginTransaction();
                     sqlCom.Transaction = myTrans;
-                    // Needs at least one element in the value collection to build the delete
-                    // command.
-                    sqlCom = ((CStatementValue)_cStatementValue[0]).Delete(sqlCom, EditId);
+                    // A fresh value object builds the delete command, so an empty value
+                    // collection is allowed.
+                    sqlCom = new CStatementValue().Delete(sqlCom, EditId);
                     sqlCom.ExecuteNonQuery();
                     sqlCom = _cStatementTitle.Delete(sqlCom, EditId);
                     sqlCom.ExecuteNonQuery();
