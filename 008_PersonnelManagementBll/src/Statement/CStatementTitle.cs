@@ -283,6 +283,8 @@ namespace PersonnelManagementBll.Statement
             sqlCom.Parameters.AddWithValue("@Id", Id);
             SqlDataReader sqlDataReader = sqlCom.ExecuteReader();
             CStatementTitle model = new CStatementTitle();
+            try
+            {
             // If more than one row matched, the last row's values would win.
             while (sqlDataReader.Read())
             {
@@ -349,7 +351,11 @@ namespace PersonnelManagementBll.Statement
                 }
                 model._Calculation=sqlDataReader["Calculation"].ToString();
             }
-            sqlDataReader.Close();
+            }
+            finally
+            {
+                sqlDataReader.Close();
+            }
             return model;
         }
         public object[] EditId = new object[] { "" };
