@@ -127,6 +127,11 @@ namespace PersonnelManagementBll.TimeTable
                 BaseTools.SqlClient.ExceptionMessage(Exc.Number, new byte[] { 10 });
                 return false;
             }
+            catch (Exception)
+            {
+                sqlTrans.Rollback();
+                throw;
+            }
         }
         //---------------------------------------- Delete Function ------------------------------//
         public bool Delete()
