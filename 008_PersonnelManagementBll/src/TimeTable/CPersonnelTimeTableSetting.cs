@@ -89,6 +89,8 @@ namespace PersonnelManagementBll.TimeTable
 				sqlReader=sqlCommand.ExecuteReader();
 
 				CCollection cfetcMonthlyWorkHeadSub=new CCollection();
+				try
+				{
 				while (sqlReader.Read())
 				{
 					CPersonnelTimeTableSetting cfetcMonthlyWorkHeadSubTemp=new CPersonnelTimeTableSetting();
@@ -109,7 +111,11 @@ namespace PersonnelManagementBll.TimeTable
 					cfetcMonthlyWorkHeadSubTemp._Calculation=sqlReader["Calculation"].ToString();
 					cfetcMonthlyWorkHeadSub.Add(cfetcMonthlyWorkHeadSubTemp);
 				}
-				sqlReader.Close();
+				}
+				finally
+				{
+					sqlReader.Close();
+				}
 
 				return cfetcMonthlyWorkHeadSub;
 			}
