@@ -198,7 +198,7 @@ namespace PersonnelManagementBll.TimeTable
             }
             catch (SqlException e)
             {
-                // Only Insert rolls back here. A failure part-way through the loop undoes every
+                // Insert rolls back here. A failure part-way through the loop undoes every
                 // entry already inserted in this run, so nothing is half saved.
                 myCommand.Transaction.Rollback();
                 
@@ -284,6 +284,8 @@ namespace PersonnelManagementBll.TimeTable
             }
             catch (SqlException e)
             {
+                if (myCommand1.Transaction != null)
+                    myCommand1.Transaction.Rollback();
                 SqlClient.ExceptionMessage(e.Number, new byte[1] { 010 });
                 return false;
             }
