@@ -116,10 +116,9 @@ namespace PersonnelManagementBll.Training
                         _cTraining._Institute = _vSqlDataReader["Institute"].ToString();
                         _cTraining._InstituteName = _vSqlDataReader["Institutename"].ToString();
                         _cTraining._InstituteAddress = _vSqlDataReader["InstituteAddress"].ToString();
-                        // StartDate has no DBNull check, unlike EndDate, so a NULL StartDate in
-                        // the view throws InvalidCastException; that is not a SqlException, so it
-                        // escapes the catch below.
-                        _cTraining._StartDate = Convert.ToDateTime(_vSqlDataReader["StartDate"]);
+                        // A NULL StartDate leaves StartDate at DateTime.MinValue.
+                        if (!(_vSqlDataReader["StartDate"] is DBNull))
+                            _cTraining._StartDate = Convert.ToDateTime(_vSqlDataReader["StartDate"]);
                         // A NULL EndDate leaves EndDate at DateTime.MinValue.
                         if (!(_vSqlDataReader["EndDate"] is DBNull))
                             _cTraining._EndDate = Convert.ToDateTime(_vSqlDataReader["EndDate"]);
