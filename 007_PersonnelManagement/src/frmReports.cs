@@ -237,29 +237,35 @@ namespace PersonnelManagement
                          CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Training_Proficiency"].ForeColor = System.Drawing.Color.Gray;
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Needs Reports",
+                    if (trvReports.Nodes["Training_Proficiency"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Needs Reports",
                         CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Training_Proficiency"].Nodes["TrainingNeeds"].ForeColor = System.Drawing.Color.Gray;
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Reports",
+                    if (trvReports.Nodes["Training_Proficiency"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Reports",
                         CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Training_Proficiency"].Nodes["Training"].ForeColor = System.Drawing.Color.Gray;
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Personnel Training Reports",
+                    if (trvReports.Nodes["Training_Proficiency"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Personnel Training Reports",
                         CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Training_Proficiency"].Nodes["PersonnelTraining"].ForeColor = System.Drawing.Color.Gray;
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Request Reports",
+                    if (trvReports.Nodes["Training_Proficiency"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Request Reports",
                         CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Training_Proficiency"].Nodes["TrainingRequest"].ForeColor = System.Drawing.Color.Gray;
 
                     //medicals
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Medicals Reports",
+                    if (trvReports.Nodes["Medical"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Medicals Reports",
                         CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Medical"].ForeColor = System.Drawing.Color.Gray;
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Personnel Medical History Reports",
+                    if (trvReports.Nodes["Medical"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Personnel Medical History Reports",
                         CGeneral.IdentityItem.VIEW) == false)
                         trvReports.Nodes["Medical"].Nodes["MedicalHistory"].ForeColor = System.Drawing.Color.Gray;
 
@@ -337,10 +343,11 @@ namespace PersonnelManagement
 
                     //training & proficiency
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training and Proficiency Reports",
+                    if (trvReports.Nodes["Training_Proficiency"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training and Proficiency Reports",
                         CGeneral.IdentityItem.SELECT) == false)
                         trvReports.Nodes["Training_Proficiency"].Remove();
-                    else
+                    else if (trvReports.Nodes["Training_Proficiency"] != null)
                     {
                         if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Training Needs Reports",
                             CGeneral.IdentityItem.SELECT) == false)
@@ -361,10 +368,11 @@ namespace PersonnelManagement
 
                     //medicals
 
-                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Medicals Reports",
+                    if (trvReports.Nodes["Medical"] != null &&
+                        CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Medicals Reports",
                         CGeneral.IdentityItem.SELECT) == false)
                         trvReports.Nodes["Medical"].Remove();
-                    else
+                    else if (trvReports.Nodes["Medical"] != null)
                     {
                         if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Personnel Medical History Reports",
                             CGeneral.IdentityItem.SELECT) == false)
