@@ -599,7 +599,7 @@ namespace BaseTools
         #region GetConnectionText
 
         /// <summary>
-        /// Returns the text between "Source=" and the next ';', which must exist. For "Data
+        /// Returns the text between "Source=" and the next ';' or the end. For "Data
         /// Source=srv1;Initial Catalog=Pay;" the key sits at 5, so the value starts at 12 and runs
         /// to the ';' at 16, giving "srv1".
         /// </summary>
@@ -610,6 +610,7 @@ namespace BaseTools
                 if (firstIndex > 0)
                 {
                     lastIndex = connectionString.IndexOf(";", firstIndex);
+                    if (lastIndex < 0) lastIndex = connectionString.Length;
                     return connectionString.Substring(firstIndex + 7, lastIndex - (firstIndex + 7));
                 }
                 else
@@ -644,16 +645,17 @@ namespace BaseTools
                 }
         }
         /// <summary>
-        /// The key match is case-sensitive, so only a lowercase "uid=" is found. The value needs a
-        /// trailing ';'.
+        /// The key match is case-sensitive, so only a lowercase "uid=" is found. The value runs to
+        /// the next ';' or the end.
         /// </summary>
         public static string UserName(string connectionString)
         {
             int firstIndex = 0, lastIndex = 0;
             firstIndex = connectionString.IndexOf("uid=", 0);
-            if (firstIndex > 0)
+            if (firstIndex >= 0)
             {
                     lastIndex = connectionString.IndexOf(";", firstIndex);
+                    if (lastIndex < 0) lastIndex = connectionString.Length;
                     return connectionString.Substring(firstIndex + 4, lastIndex - (firstIndex + 4));
             }
             else
@@ -667,7 +669,7 @@ namespace BaseTools
         {
             int firstIndex = 0, lastIndex = 0;
             firstIndex = connectionString.IndexOf("password=", 0);
-            if (firstIndex > 0)
+            if (firstIndex >= 0)
             {
                     lastIndex = connectionString.IndexOf(";", firstIndex);
                     if (lastIndex > 0)
