@@ -454,6 +454,7 @@ namespace PayManagement
                     // The Delete button is unchecked whether the delete succeeded or not.
                     ToolStripButton_Enabled("AfterDelete");
                     ToolStripButtonEnabled();
+                    ApplyAccessLevel();
                 }
                 else
                 {

@@ -258,6 +258,7 @@ namespace PayManagement
                 ToolStripButton_Enabled("AfterDelete");
                 // Disables Edit, Copy and Delete if the deletion emptied the list.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
         #endregion

@@ -217,6 +217,7 @@ namespace PayManagement
                 ToolStripButton_Enabled("AfterDelete");
                 // If the last row was deleted, Edit, Copy and Delete are turned off.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 

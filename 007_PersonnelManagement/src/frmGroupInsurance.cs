@@ -274,6 +274,7 @@ namespace PersonnelManagement
                 this.ToolStripButton_Enabled("AfterDelete");
                 // If the last row was deleted, Edit, Copy and Delete are disabled.
                 this.ToolStripButtonEnabled();
+                this.ApplyAccessLevel();
             }
         }
 

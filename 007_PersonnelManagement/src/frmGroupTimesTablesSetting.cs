@@ -261,6 +261,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("AfterDelete");
                 // This disables Edit, Copy and Delete when the last row has gone.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 

@@ -259,6 +259,7 @@ namespace PersonnelManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 

@@ -456,6 +456,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("AfterDelete");
                 // Disables everything again if no employees are left.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 

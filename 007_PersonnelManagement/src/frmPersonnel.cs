@@ -384,6 +384,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("AfterDelete");
                 // After the last row is deleted, this drops the toolbar back to the "None" state.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
         public void SaveFunction()

@@ -353,6 +353,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButton_Enabled("None");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
                 this.grdPersonnel.Focus();
             }
         }

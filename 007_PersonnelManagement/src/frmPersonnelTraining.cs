@@ -644,10 +644,10 @@ namespace PersonnelManagement
             {
                 ToolStripButton_Enabled("Cancel");
                 Controls_Enabled("Cancel");
-                // ApplyAccessLevel only ever disables buttons. It must run after
-                // ToolStripButton_Enabled, which switches buttons on without regard to rights.
-                ApplyAccessLevel();
                 ToolStripButtonEnabled();
+                // ApplyAccessLevel only ever disables buttons. It must run after
+                // ToolStripButtonEnabled, which switches buttons on without regard to rights.
+                ApplyAccessLevel();
                 // Re-running the selection handler reloads the fields from the selected row,
                 // discarding whatever was typed.
                 grdPersonnelTraining_SelectionChanged(this, EventArgs.Empty);
@@ -755,6 +755,7 @@ namespace PersonnelManagement
                 }
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 

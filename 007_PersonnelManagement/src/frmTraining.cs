@@ -155,13 +155,11 @@ namespace PersonnelManagement
             {
                 ToolStripButton_Enabled("Cancel");
                 Controls_Enabled("Cancel");
-                // The "Cancel" case re-enables New, Edit, Copy and Delete unconditionally, so
-                // access rights must be applied again after it. Reversing the order would hand
-                // back rights the user lacks.
-                ApplyAccessLevel();
-                // Runs after ApplyAccessLevel so an empty grid still disables Edit, Copy and
-                // Delete.
+                // An empty grid disables Edit, Copy and Delete.
                 ToolStripButtonEnabled();
+                // The "Cancel" case and the empty grid's "None" state enable buttons without
+                // regard to rights, so access rights are applied again after them.
+                ApplyAccessLevel();
                 // Reloads the fields from the current row, which drops whatever was typed before
                 // Cancel.
                 grdTraining_SelectionChanged(this, EventArgs.Empty);
@@ -276,6 +274,7 @@ namespace PersonnelManagement
                 // disables Edit, Copy and Delete again.
                 ToolStripButton_Enabled("AfterDelete");
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
 

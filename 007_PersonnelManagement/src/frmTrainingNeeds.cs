@@ -278,6 +278,7 @@ namespace PersonnelManagement
                 ToolStripButton_Enabled("AfterDelete");
                 // If the last row was just deleted, this turns off Edit, Copy and Delete.
                 ToolStripButtonEnabled();
+                ApplyAccessLevel();
             }
         }
         #endregion
