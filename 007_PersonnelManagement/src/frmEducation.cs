@@ -1165,7 +1165,8 @@ namespace PersonnelManagement
 
         private void Date_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = Date.checkDate(e.KeyChar);
+            if (sender is FarsiLibrary.Win.Controls.FADatePicker)
+                e.Handled = Date.checkDate(e.KeyChar);
         }
 
         private void keyDown(object sender, KeyEventArgs e)

@@ -567,10 +567,10 @@ namespace PersonnelManagement
 
         /// <summary>
         /// Also wired to the form, which has KeyPreview on, so it sees every control's key presses
-        /// first.
+        /// first; only a date picker's keys are filtered.
         /// </summary>
         private void Date_KeyPress(object sender, KeyPressEventArgs e)
-        { e.Handled = Date.checkDate(e.KeyChar); }
+        { if (sender is FarsiLibrary.Win.Controls.FADatePicker) e.Handled = Date.checkDate(e.KeyChar); }
 
         #endregion
 

@@ -502,7 +502,8 @@ namespace PersonnelManagement
 
         private void Date_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = BaseTools.Date.checkDate(e.KeyChar);
+            if (sender is FADatePicker)
+                e.Handled = BaseTools.Date.checkDate(e.KeyChar);
         }
 
         private void grdJobHistory_FormattingRow(object sender, RowLoadEventArgs e)

@@ -752,12 +752,13 @@ namespace PersonnelManagement
 
         /// <summary>
         /// Handled is set to true to reject a key. The form's own KeyPress is wired here too, and
-        /// KeyPreview is on, so the form runs this filter on keystrokes before the focused control
-        /// gets them.
+        /// KeyPreview is on, so only a date picker's keys are filtered; the other boxes take
+        /// letters.
         /// </summary>
         private void Date_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = Date.checkDate(e.KeyChar);
+            if (sender is FarsiLibrary.Win.Controls.FADatePicker)
+                e.Handled = Date.checkDate(e.KeyChar);
         }
 
         public void DateClick(object sender, EventArgs e)

@@ -694,10 +694,10 @@ namespace PersonnelManagement
         /// <param name="e"></param>
         private void Date_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // The form has KeyPreview set and also routes its own KeyPress here, so every key
-            // typed anywhere on the form passes through checkDate first. Setting Handled stops the
-            // key from reaching the focused control.
-            e.Handled = BaseTools.Date.checkDate(e.KeyChar);
+            // The form has KeyPreview set and also routes its own KeyPress here; only a date
+            // picker's keys go through checkDate, so the other boxes take letters.
+            if (sender is FarsiLibrary.Win.Controls.FADatePicker)
+                e.Handled = BaseTools.Date.checkDate(e.KeyChar);
         }
 
         private void grdPersonnel_SelectionChanged(object sender, System.EventArgs e)
