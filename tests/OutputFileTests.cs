@@ -133,7 +133,7 @@ namespace Payroll.Tests
 
         /// <summary>
         /// The tax list (CreateTaxFile, as the screen's Tax1 runs it): WH has each person's line with
-        /// the month's tax, WP each person's details and WK the month's total; then the tax office's
+        /// the month's tax and whether the person left in the month, WP each person's details and WK the month's total; then the tax office's
         /// database (InsertIntoTaxDatabase, through Jet) gets the employer and the two people.
         /// </summary>
         [Fact]
@@ -155,6 +155,9 @@ namespace Payroll.Tests
 
             WithCalculatedMonth(output =>
             {
+                // The second person left the workshop on 1403/05/20, inside the month.
+                Database.Execute("dbPay", "Update tblCalculationSummary s Join dbPersonnel.tblPersonnel p On p.Id = s.PersonnelId " +
+                    "Set s.LeavingWorkDate = '2024-08-10' Where p.PersonnelNumber = 960092");
                 output.CreateTaxFile("25", Select, folder);
                 output.InsertIntoTaxDatabase(Select, folder);
             });
@@ -163,7 +166,7 @@ namespace Payroll.Tests
             Assert.Equal(2, employees.Length);
             Assert.StartsWith("0000960091,1,12,", employees[0]);
             Assert.EndsWith(",4669031,4669031", employees[0]);
-            Assert.StartsWith("0000960092,1,12,", employees[1]);
+            Assert.StartsWith("0000960092,1,12,1,", employees[1]);
             Assert.EndsWith(",0,0", employees[1]);
             Assert.Equal(2, File.ReadAllLines(folder + "WP140305.txt").Length);
             Assert.Equal(new[] { "1403,05,0,0,14030501,6,,,,,,4669031,,0" }, File.ReadAllLines(folder + "WK140305.txt"));
