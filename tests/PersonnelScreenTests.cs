@@ -724,6 +724,10 @@ namespace Payroll.Tests
                 TreeView tree = (TreeView)reports.GetType().GetProperty("treeview").GetValue(reports, null);
                 Assert.Equal("PersonnelIdentification", tree.SelectedNode.Name);
                 Assert.Equal(Strings("PersonnelIdentification"), tree.SelectedNode.Text);
+                // A visit to the employment statement, whose own template the report then leaves.
+                TreeNode identification = tree.SelectedNode;
+                tree.SelectedNode = tree.Nodes["Statements"].Nodes["EmploymentStatement"];
+                tree.SelectedNode = identification;
 
                 BaseTools.Report editor = (BaseTools.Report)reports.GetType().GetField("rptReports", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reports);
                 Action<string> call = name => { reports.GetType().GetMethod(name).Invoke(reports, null); Application.DoEvents(); };
