@@ -621,6 +621,15 @@ namespace Payroll.Tests
                 Assert.Equal("3", read.cStatementTitle.Base);
                 Assert.Equal(new[] { "1:80000000", "5:7166184" },
                     read.cStatementValue.Cast<CStatementValue>().Select(v => v.PayItem + ":" + decimal.Parse(v.Value).ToString("0")).OrderBy(v => v));
+
+                // An update of unknown items only leaves the statement without values; it is
+                // still deleted below.
+                statement.cStatementValue.Clear();
+                statement.cStatementValue.Add(new CStatementValue { PayItem = "9999", PayItemDesc = "قلم ناشناخته", Value = "1" });
+                using (new MessageBoxes())
+                    statement.Update();
+                statement = statement.Fetch(Convert.ToInt64(statementId));
+                Assert.Empty(statement.cStatementValue);
             }
             finally
             {
