@@ -412,9 +412,10 @@ namespace Payroll.Tests
         {
             Clean(950071);
             Database.Execute("dbPersonnel", "Delete From tblTraining Where InstituteName = 'مرکز آموزش آزمون ۹۵۰۰۷۱'");
+            // A course without a start date, which the list still reads.
             CTraining training = new CTraining
             {
-                TrainingCourse = "1", Institute = "13", InstituteName = "مرکز آموزش آزمون ۹۵۰۰۷۱", StartDate = new DateTime(2024, 6, 1),
+                TrainingCourse = "1", Institute = "13", InstituteName = "مرکز آموزش آزمون ۹۵۰۰۷۱",
                 EndDate = new DateTime(2024, 6, 3), StartTime = "08:00", EndTime = "12:00", Teacher = "مهندس کاظمی", Diploma = "1", Tuition = "2500000"
             };
             CpersonnelTraining personTraining;
