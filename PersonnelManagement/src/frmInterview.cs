@@ -1,390 +1,702 @@
-#pragma warning disable 1591
+#region nameSpace
+
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using BaseInformationManagementBll;
+using PersonnelManagementBll;
+using PersonnelManagementBll.Personnel;
+using General;
+using Date = BaseTools.Date;
+using Methods = BaseTools.Methods;
+
+#endregion
 
 namespace PersonnelManagement
 {
-    partial class frmInterview
+    public partial class frmInterview : Form
     {
-        /// <summary>
-        /// Holds erpInterview so that the provider is disposed together with the form.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
+        #region Declaration
+
+        private ResourceManager rm = new ResourceManager("PersonnelManagement.Properties.PersonnelManagement", System.Reflection.Assembly.GetExecutingAssembly());
+        private CPersonnel cPersonnel = new CPersonnel();
+        private CCollection ccPersonnel = new CCollection();
+        private CInterview cprsInterview = new CInterview();
 
         /// <summary>
-        /// Releases the component container, which owns erpInterview. It runs only when disposing
-        /// is true, and base.Dispose always runs last.
+        /// Backing delegate for RemoveTabEvent. CloseFunction raises it with "Interview".
         /// </summary>
-        protected override void Dispose(bool disposing)
+        private RemoveTabDelegate bi;
+        public event RemoveTabDelegate RemoveTabEvent
         {
-            if (disposing && (components != null))
+            add { bi += value; }
+            remove { bi -= value; }
+        }
+
+        #region Variables
+        
+        /// <summary>
+        /// Prefix for event-log entries. The failing method's name is appended after a dot.
+        /// </summary>
+        private string _LogError = "PersonnelManagement.frmPersonnel";
+        /// <summary>
+        /// Snapshot of the last values sent to Save. After the grid is refetched, these values are
+        /// used to find the saved row again.
+        /// </summary>
+        private string strInterviewerName = "";
+        private string strInterviewerLastName = "";
+
+        private DateTime dtInterviewDate;
+
+        /// <summary>
+        /// New and Copy set this to Insert, and Edit sets it to Update. If it holds neither,
+        /// SaveFunction leaves Result false and nothing is saved.
+        /// </summary>
+        private Methods.FunctionState enumFunctionState;
+
+        private frmMain parentForm;
+
+        #endregion
+
+        #endregion
+
+        #region Properties
+
+        public Panel panel
+        {
+            get { return pnlInterview; }
+        }
+
+        public Janus.Windows.GridEX.GridEX PersonnelGrid
+        {
+            get { return grdPersonnel; }
+        }
+
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// The steps run in this order on purpose. Controls must exist before their text is
+        /// localised. The connection wraps only the personnel fetch. Access rights are applied
+        /// after the start button state, because they can only disable buttons.
+        /// </summary>
+        public frmInterview(frmMain form)
+        {
+            InitializeComponent();
+            UpdateLayoutResource();
+
+            if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft == true)
             {
-                components.Dispose();
+                RightToLeft = RightToLeft.Yes;
+                Methods.setRightToLeft(this);
             }
-            base.Dispose(disposing);
+
+            // If binding raises grdPersonnel_SelectionChanged here, the connection is already
+            // open, so that handler reuses it.
+            BaseTools.SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
+            Fetch("Personnel");
+            BaseTools.SqlClient.CloseConnection();
+
+            // With no staff rows, only New stays enabled.
+            if (ccPersonnel.Count == 0)
+            { ToolStripButton_Enabled("Start"); }
+
+            ApplyAccessLevel();
+
+            this.parentForm = form;
+
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// A failure is logged, not shown. Controls after the failing one keep their designer text.
+        /// </summary>
+        private void UpdateLayoutResource()
+        {
+            ResourceManager rs = new ResourceManager("PersonnelManagement.Properties.PersonnelManagement", System.Reflection.Assembly.GetExecutingAssembly());
+            rs.IgnoreCase = false;
+            try
+            {
+                foreach (Control item in Controls)
+                { Methods.setText(rs, item); }
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + '.' + System.Reflection.MethodBase.GetCurrentMethod().Name);
+            }
+        }
+        /// <summary>
+        /// This method only ever disables buttons. Callers must first reset the button states, or a
+        /// button enabled by ToolStripButton_Enabled would ignore the user's rights. If the access
+        /// data is null or has no tables, the buttons are left as they are.
+        /// </summary>
+        private void ApplyAccessLevel()
+        {
+            try
+            {
+                if (CAccessLevel.dsAccessLevel != null && CAccessLevel.dsAccessLevel.Tables.Count > 0)
+                {
+                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Interview", CGeneral.IdentityItem.Insert) == false)
+                    {
+                        tlsInterview.tlbNew.Enabled = false;
+                        tlsInterview.tlbCopy.Enabled = false;
+                    }
+                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Interview", CGeneral.IdentityItem.Update) == false)
+                    {
+                        tlsInterview.tlbEdit.Enabled = false;
+                    }
+                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Interview", CGeneral.IdentityItem.Delete) == false)
+                    {
+                        tlsInterview.tlbDelete.Enabled = false;
+                    }
+                    if (CGeneral.GetAccessLevelIdentity(CAccessLevel.dsAccessLevel, "Interview", CGeneral.IdentityItem.Print) == false)
+                    {
+                        tlsInterview.tlbPrint.Enabled = false;
+                    }
+                }
+            }
+            catch (Exception ex)
+            { MessageBox.Show(ex.ToString()); }
+        }
+
+        #region Functions
+
+        /// <summary>
+        /// Does nothing unless editing is in progress. Reloading from the selected interview row
+        /// discards the typed values.
+        /// </summary>
+        public void CancelFunction()
+        {
+            if (tlsInterview.tlbCancel.Enabled == true)
+            {
+                ToolStripButton_Enabled("Cancel");
+                Controls_Enabled("Cancel");
+                ToolStripButtonEnabled();
+                ApplyAccessLevel();
+                grdInterview_SelectionChanged(this, new System.EventArgs());
+                grdPersonnel.Focus();
+            }
+        }
+        /// <summary>
+        /// tlbClose is disabled while editing, so the tab cannot be closed in the middle of an
+        /// edit.
+        /// </summary>
+        public void CloseFunction()
+        {
+            if (tlsInterview.tlbClose.Enabled == true)
+            {
+                if (bi != null)
+                { bi("Interview"); }
+            }
+        }
+        /// <summary>
+        /// While an edit is open, both grids are locked, so the selected staff member or interview
+        /// cannot change under it.
+        /// </summary>
+        private void Controls_Enabled(string strButtonName)
+        {
+            switch (Convert.ToString(strButtonName))
+            {
+                case "New":
+                case "Edit":
+                case "Copy":
+                    grdPersonnel.Enabled = false;
+                    grdInterview.Enabled = false;
+                    grpInterview.Enabled = true;
+                    break;
+
+                case "Save":
+                case "Cancel":
+                    grdPersonnel.Enabled = true;
+                    grdInterview.Enabled = true;
+                    grpInterview.Enabled = false;
+                    break;
+
+                case "Delete":
+                case "Print":
+                case "Help":
+                case "Close":
+                    break;
+            }
+        }
+        /// <summary>
+        /// Works like New, except the fields are not cleared. The selected interview's values
+        /// become the starting point of a new record.
+        /// </summary>
+        public void CopyFunction()
+        {
+            if (tlsInterview.tlbCopy.Enabled == true)
+            {
+                enumFunctionState = Methods.FunctionState.Insert;
+                ToolStripButton_Enabled("Copy");
+                Controls_Enabled("Copy");
+                ApplyAccessLevel();
+                txtInterviewerName.Focus();
+            }
+        }
+        /// <summary>
+        /// When the picker holds a date but shows no text, its date is set to now and the text is
+        /// kept empty.
+        /// </summary>
+        public void DateClick(object sender, EventArgs e)
+        {
+            FarsiLibrary.Win.Controls.FADatePicker date = (FarsiLibrary.Win.Controls.FADatePicker)sender;
+            if (date.SelectedDateTime != DateTime.MinValue)
+            {
+                if (date.Text == "")
+                {
+                    date.SelectedDateTime = DateTime.Now;
+                    date.Text = "";
+                }
+            }
+        }
+        /// <summary>
+        /// The grid row is removed only when the delete succeeds. The Delete button stays checked
+        /// only while the call runs.
+        /// </summary>
+        public void DeleteFunction()
+        {
+            if (tlsInterview.tlbDelete.Enabled == true)
+            {
+                ToolStripButton_Enabled("Delete");
+                if (cprsInterview.Delete() == true)
+                {
+                    grdInterview.CurrentRow.Delete();
+                    grdInterview.Refresh();
+                    grdInterview_SelectionChanged(this, new System.EventArgs());
+                }
+                ToolStripButton_Enabled("AfterDelete");
+                ToolStripButtonEnabled();
+                ApplyAccessLevel();
+            }
+        }
+        /// <summary>
+        /// Saves as an update. EditId still holds the key values captured when the row was
+        /// selected.
+        /// </summary>
+        public void EditFunction()
+        {
+            if (tlsInterview.tlbEdit.Enabled == true)
+            {
+                enumFunctionState = Methods.FunctionState.Update;
+                ToolStripButton_Enabled("Edit");
+                Controls_Enabled("Edit");
+                ApplyAccessLevel();
+                txtInterviewerName.Focus();
+            }
+        }
+        private void EmptyControls()
+        {
+            foreach (Control item in grpInterview.Controls)
+            { Methods.emptyControls(item, erpInterview); }
+        }
+        private void EmptyGrid()
+        {
+            grdInterview.DataSource = null;
+            grdInterview.SetDataBinding(grdInterview.DataSource, "");
+        }
+        /// <summary>
+        /// "Interview" reads the current staff row, so callers must make sure one exists. Callers
+        /// also open the connection.
+        /// </summary>
+        private void Fetch(string objectName)
+        {
+            if (objectName == "Personnel")
+            {
+                ccPersonnel = cPersonnel.Fetch();
+                grdPersonnel.DataSource = ccPersonnel;
+                grdPersonnel.SetDataBinding(grdPersonnel.DataSource, "");
+            }
+            else if (objectName == "Interview")
+            {
+                grdInterview.DataSource = cprsInterview.Fetch(grdPersonnel.CurrentRow.Cells["Id"].Value.ToString());
+                grdInterview.SetDataBinding(grdInterview.DataSource, "");
+            }
+        }
+        /// <summary>
+        /// The caption joins name and surname with a space; for example, Name "A" and LastName "B"
+        /// give "A B". With no staff row, the caption is empty.
+        /// </summary>
+        private void GridHeader()
+        {
+            if (grdPersonnel.CurrentRow != null && grdPersonnel.CurrentRow.DataRow != null)
+            {
+                grdInterview.RootTable.Caption = grdPersonnel.CurrentRow.Cells["Name"].Value.ToString() + " " + grdPersonnel.CurrentRow.Cells["LastName"].Value.ToString();
+            }
+            else
+            {
+                grdInterview.RootTable.Caption = "";
+            }
+            grdInterview.Refresh();
+        }
+        public void HelpFunction()
+        {
+        }
+        private bool InsertFunction()
+        {
+            return cprsInterview.Insert();
+        }
+        /// <summary>
+        /// The fields are cleared after the buttons switch, so a new record starts blank.
+        /// </summary>
+        public void NewFunction()
+        {
+            if (tlsInterview.tlbNew.Enabled == true)
+            {
+                enumFunctionState = Methods.FunctionState.Insert;
+                ToolStripButton_Enabled("New");
+                Controls_Enabled("New");
+                ApplyAccessLevel();
+                EmptyControls();
+                txtInterviewerName.Focus();
+            }
+        }
+        /// <summary>
+        /// Sets the interview/personnel report context on the main form, then opens, lists and
+        /// focuses the report tab.
+        /// </summary>
+        public void PreviewFunction()
+        {
+            parentForm.objectName = "Interview";
+            parentForm.parentObjectName = "Personnel";
+            parentForm.addTab("PersonnelReports");
+            parentForm.explorerItems("PersonnelReports");
+            parentForm.gridFocused("PersonnelReports");
+        }
+        /// <summary>
+        /// IsEmpty is reset before SetProperty, which sets it when a required value is missing. On
+        /// failure, the form stays in edit mode so the entry can be corrected.
+        /// </summary>
+        public void SaveFunction()
+        {
+            if (tlsInterview.tlbSave.Enabled == true)
+            {
+                Boolean Result = false;
+                Methods.IsEmpty = false;
+                SetProperty();
+                if (Methods.IsEmpty == false)
+                {
+                    try
+                    {
+                        // The connection is closed in finally, even if the insert or update
+                        // throws.
+                        BaseTools.SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
+                        if (enumFunctionState == Methods.FunctionState.Insert)
+                        {
+                            Result = InsertFunction();
+                        }
+                        else if (enumFunctionState == Methods.FunctionState.Update)
+                        {
+                            Result = UpdateFunction();
+                        }
+                        if (Result == true)
+                        {                            
+                            ToolStripButton_Enabled("Save");
+                            Controls_Enabled("Save");
+                            ApplyAccessLevel();
+                            Fetch("Interview");
+                            // These three searches narrow down to the saved row. Each search
+                            // starts one row before the last match, so the match row itself is
+                            // tested again. For example, a name match at row 3 makes the surname
+                            // search start at 2. A match at row 0 starts the search at -1, the
+                            // top.
+                            grdInterview.Find(grdInterview.RootTable.Columns["InterviewerName"], ConditionOperator.Equal, strInterviewerName, -1, 1);
+                            grdInterview.Find(grdInterview.RootTable.Columns["InterviewerLastName"], ConditionOperator.Equal, strInterviewerLastName, grdInterview.Row == 0 ? -1 : grdInterview.Row - 1, 1);
+                            grdInterview.Find(grdInterview.RootTable.Columns["InterviewDate"], ConditionOperator.Equal, dtInterviewDate, grdInterview.Row == 0 ? -1 : grdInterview.Row - 1, 1);
+                            grdPersonnel.Focus();
+                        }
+                        
+                        
+                    }
+                    finally { BaseTools.SqlClient.CloseConnection(); }
+                }
+            }
+        }
+        /// <summary>
+        /// The snapshot is taken before the checks. If the date picker is empty, InterviewDate
+        /// keeps its previous value. Opinion is optional and is trimmed.
+        /// </summary>
+        private void SetProperty()
+        {
+            if (grdPersonnel.CurrentRow != null)
+            {
+                strInterviewerName = txtInterviewerName.Text;
+                strInterviewerLastName = txtInterviewerLastName.Text;
+                dtInterviewDate = Date.selectedDate(fdpInterviewDate, erpInterview).Date;
+                cprsInterview.PersonnelId = grdPersonnel.CurrentRow.Cells["Id"].Value.ToString();                
+                cprsInterview.InterviewerName = Methods.checkValue(txtInterviewerName, erpInterview);
+                cprsInterview.InterviewerLastName = Methods.checkValue(txtInterviewerLastName, erpInterview);
+                if (Methods.checkValue(fdpInterviewDate, erpInterview) != "")
+                { cprsInterview.InterviewDate = Date.selectedDate(fdpInterviewDate, erpInterview).Date; }
+                cprsInterview.Opinion = txtOpinion.Text.Trim();
+            }
+            else
+            {
+                // With no staff row, the error is shown on the staff grid and the save is blocked.
+                erpInterview.SetError(grdPersonnel, rm.GetString("msgPersonnel"));
+                Methods.IsEmpty = true;
+            }
+        }
+        /// <summary>
+        /// "Save" is the idle state with every button on. "None" leaves only New enabled.
+        /// </summary>
+        private void ToolStripButtonEnabled()
+        {
+            if (grdInterview.CurrentRow != null)
+            { ToolStripButton_Enabled("Save"); }
+            else
+            { ToolStripButton_Enabled("None"); }
+        }
+        /// <summary>
+        /// New, Edit and Copy mark their own button as checked, and Save and Cancel clear those
+        /// checks. "Start" and "None" set the same states. This method only enables or disables
+        /// buttons by mode; ApplyAccessLevel must run after it.
+        /// </summary>
+        private void ToolStripButton_Enabled(string strButtonName)
+        {
+            switch (strButtonName)
+            {
+                case "None":
+                    tlsInterview.tlbNew.Enabled = true;
+                    tlsInterview.tlbEdit.Enabled = false;
+                    tlsInterview.tlbCopy.Enabled = false;
+                    tlsInterview.tlbDelete.Enabled = false;
+                    break;
+
+                case "Start":
+                    tlsInterview.tlbNew.Enabled = true;
+                    tlsInterview.tlbEdit.Enabled = false;
+                    tlsInterview.tlbCopy.Enabled = false;
+                    tlsInterview.tlbDelete.Enabled = false;
+                    break;
+
+                case "New":
+                    tlsInterview.tlbNew.Checked = true;
+                    tlsInterview.tlbEdit.Enabled = false;
+                    tlsInterview.tlbCopy.Enabled = false;
+                    tlsInterview.tlbDelete.Enabled = false;
+                    tlsInterview.tlbClose.Enabled = false;
+                    tlsInterview.tlbSave.Enabled = true;
+                    tlsInterview.tlbCancel.Enabled = true;
+                    break;
+
+                case "Edit":
+                    tlsInterview.tlbNew.Enabled = false;
+                    tlsInterview.tlbEdit.Checked = true;
+                    tlsInterview.tlbCopy.Enabled = false;
+                    tlsInterview.tlbDelete.Enabled = false;
+                    tlsInterview.tlbClose.Enabled = false;
+                    tlsInterview.tlbSave.Enabled = true;
+                    tlsInterview.tlbCancel.Enabled = true;
+                    break;
+
+                case "Copy":
+                    tlsInterview.tlbNew.Enabled = false;
+                    tlsInterview.tlbEdit.Enabled = false;
+                    tlsInterview.tlbCopy.Checked = true;
+                    tlsInterview.tlbDelete.Enabled = false;
+                    tlsInterview.tlbClose.Enabled = false;
+                    tlsInterview.tlbSave.Enabled = true;
+                    tlsInterview.tlbCancel.Enabled = true;
+                    break;
+
+                case "Save":
+                    tlsInterview.tlbNew.Enabled = true;
+                    tlsInterview.tlbEdit.Enabled = true;
+                    tlsInterview.tlbCopy.Enabled = true;
+                    tlsInterview.tlbDelete.Enabled = true;
+                    tlsInterview.tlbClose.Enabled = true;
+                    tlsInterview.tlbSave.Enabled = false;
+                    tlsInterview.tlbCancel.Enabled = false;
+                    tlsInterview.tlbNew.Checked = false;
+                    tlsInterview.tlbEdit.Checked = false;
+                    tlsInterview.tlbCopy.Checked = false;
+                    tlsInterview.tlbDelete.Checked = false;
+                    break;
+
+                case "Cancel":
+                    tlsInterview.tlbNew.Enabled = true;
+                    tlsInterview.tlbEdit.Enabled = true;
+                    tlsInterview.tlbCopy.Enabled = true;
+                    tlsInterview.tlbDelete.Enabled = true;
+                    tlsInterview.tlbClose.Enabled = true;
+                    tlsInterview.tlbSave.Enabled = false;
+                    tlsInterview.tlbCancel.Enabled = false;
+                    tlsInterview.tlbNew.Checked = false;
+                    tlsInterview.tlbEdit.Checked = false;
+                    tlsInterview.tlbCopy.Checked = false;
+                    tlsInterview.tlbDelete.Checked = false;
+                    break;
+
+                case "Delete":
+                    tlsInterview.tlbDelete.Checked = true;
+                    break;
+
+                case "AfterDelete":
+                    tlsInterview.tlbDelete.Checked = false;
+                    break;
+
+                case "Print":
+                case "Help":
+                case "Close":
+                    break;
+            }
+        }
+        private Boolean UpdateFunction()
+        {
+            return cprsInterview.Update();
+        }
+
+
+
+        #endregion
+
+        #region Date
+
+        private void Date_keyDown(object sender, KeyEventArgs e)
+        { Date.keyDown(sender, e); }
+
+        /// <summary>
+        /// Also wired to the form, which has KeyPreview on, so it sees every control's key presses
+        /// first; only a date picker's keys are filtered.
+        /// </summary>
+        private void Date_KeyPress(object sender, KeyPressEventArgs e)
+        { if (sender is FarsiLibrary.Win.Controls.FADatePicker) e.Handled = Date.checkDate(e.KeyChar); }
+
+        #endregion
+
+        #region Grid Events
+
+        /// <summary>
+        /// Opens the connection only when it is not already open, and closes only a connection it
+        /// opened itself. This lets it run while the constructor's connection is open.
+        /// </summary>
+        private void grdPersonnel_SelectionChanged(object sender, EventArgs e)
+        {
+            GridHeader();
+            if (grdPersonnel.CurrentRow != null && grdPersonnel.CurrentRow.DataRow != null)
+            {
+                if (BaseTools.SqlClient.sqlCon.State != ConnectionState.Open)
+                {
+                    BaseTools.SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
+                    this.Fetch("Interview");
+                    BaseTools.SqlClient.CloseConnection();
+                }
+                else { this.Fetch("Interview"); }
+                ToolStripButtonEnabled();
+                ApplyAccessLevel();
+            }
+            else
+            {
+                // With no staff row, the interview fields and grid are cleared and only New
+                // remains enabled.
+                EmptyControls();
+                EmptyGrid();
+                ToolStripButton_Enabled("Start");
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Dispatches on the item's Tag. Unknown tags are ignored, and Print opens the report
+        /// preview.
+        /// </summary>
+        private void tlsInterview_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            switch (e.ClickedItem.Tag.ToString())
+            {
+                case "New":     NewFunction();      break;
+                case "Edit":    EditFunction();     break;
+                case "Copy":    CopyFunction();     break;
+                case "Delete":  DeleteFunction();   break;
+                case "Save":    SaveFunction();     break;
+                case "Cancel":  CancelFunction();   break;
+                case "Print":   PreviewFunction();  break;
+                case "Help":    HelpFunction();     break;
+                case "Close":   CloseFunction();    break;
+            }
+        }
+        /// <summary>
+        /// The group box only grows, never shrinks. When the panel is smaller than the group,
+        /// AutoScroll on the panel adds scroll bars.
+        /// </summary>
+        private void pnlInterview1_Resize(object sender, EventArgs e)
+        {
+            if (grpInterview.Width < pnlInterview1.Width)
+            { grpInterview.Width = pnlInterview1.Width; }
+            if (grpInterview.Height < pnlInterview1.Height)
+            { grpInterview.Height = pnlInterview1.Height; }
+            
+        }
+        /// <summary>
+        /// Changes only the shown text. The cell Value stays a DateTime.
+        /// </summary>
+        private void grdPersonnel_FormattingRow(object sender, RowLoadEventArgs e)
+        {
+            if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft == true)
+            {
+                e.Row.Cells["BirthDate"].Text = Date.PersianDate(Convert.ToDateTime(e.Row.Cells["BirthDate"].Value));
+            }
+            else
+            {
+                e.Row.Cells["BirthDate"].Text = Date.DefaultDate(Convert.ToDateTime(e.Row.Cells["BirthDate"].Value));
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// EditId takes the selected row's name, surname and date before the fields are filled.
+        /// Later typing in the text boxes therefore leaves it unchanged.
+        /// </summary>
+        private void grdInterview_SelectionChanged(object sender, EventArgs e)
+        {
+            EmptyControls();
+            if (grdInterview.CurrentRow != null)
+            {
+                cprsInterview.PersonnelId = (String)grdPersonnel.CurrentRow.Cells["Id"].Value;
+                ((object[])cprsInterview.EditId)[0] = grdInterview.CurrentRow.Cells["InterviewerName"].Value;
+                ((object[])cprsInterview.EditId)[1] = grdInterview.CurrentRow.Cells["InterviewerLastName"].Value;
+                ((object[])cprsInterview.EditId)[2] = grdInterview.CurrentRow.Cells["InterviewDate"].Value;
+                txtInterviewerName.Text = (String)grdInterview.CurrentRow.Cells["InterviewerName"].Value;
+                txtInterviewerLastName.Text = (String)grdInterview.CurrentRow.Cells["InterviewerLastName"].Value;
+                fdpInterviewDate.SelectedDateTime = Convert.ToDateTime(grdInterview.CurrentRow.Cells["InterviewDate"].Value);
+                // A stored MinValue date means no date, so the picker text is left blank.
+                if(Convert.ToDateTime(grdInterview.CurrentRow.Cells["InterviewDate"].Value)!=DateTime.MinValue.Date)
+                    fdpInterviewDate.UpdateTextValue();
+                txtOpinion.Text = (String)grdInterview.CurrentRow.Cells["Opinion"].Value;
+
+                txtInterviewerName.Focus();
+            }
+            else
+            {
+                grdPersonnel.Focus();
+            }
         }
 
         /// <summary>
-        /// Both grid layouts are read from the form's resources by key. Renaming a grid also means
-        /// renaming its LayoutString resource entry.
+        /// Changes only the shown text, so the Find on InterviewDate in SaveFunction still matches
+        /// against the DateTime value.
         /// </summary>
-        private void InitializeComponent()
+        private void grdInterview_FormattingRow(object sender, RowLoadEventArgs e)
         {
-            this.components = new System.ComponentModel.Container();
-            Janus.Windows.GridEX.GridEXLayout grdInterview_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmInterview));
-            Janus.Windows.GridEX.GridEXLayout grdPersonnel_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
-            this.pnlInterview = new System.Windows.Forms.Panel();
-            this.tlpInterview = new System.Windows.Forms.TableLayoutPanel();
-            this.grdInterview = new Janus.Windows.GridEX.GridEX();
-            this.grpPersonnel = new System.Windows.Forms.GroupBox();
-            this.grdPersonnel = new Janus.Windows.GridEX.GridEX();
-            this.tlsInterview = new BaseTools.ToolStrip();
-            this.pnlInterview1 = new System.Windows.Forms.Panel();
-            this.grpInterview = new System.Windows.Forms.GroupBox();
-            this.tlpInterview2 = new System.Windows.Forms.TableLayoutPanel();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.lblInterviewerName = new System.Windows.Forms.Label();
-            this.lblInterviewerLastName = new System.Windows.Forms.Label();
-            this.lblInterviewDate = new System.Windows.Forms.Label();
-            this.lblOpinion = new System.Windows.Forms.Label();
-            this.fdpInterviewDate = new FarsiLibrary.Win.Controls.FADatePicker();
-            this.txtInterviewerName = new System.Windows.Forms.TextBox();
-            this.txtInterviewerLastName = new System.Windows.Forms.TextBox();
-            this.txtOpinion = new System.Windows.Forms.TextBox();
-            this.erpInterview = new System.Windows.Forms.ErrorProvider(this.components);
-            this.pnlInterview.SuspendLayout();
-            this.tlpInterview.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.grdInterview)).BeginInit();
-            this.grpPersonnel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.grdPersonnel)).BeginInit();
-            this.pnlInterview1.SuspendLayout();
-            this.grpInterview.SuspendLayout();
-            this.tlpInterview2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.erpInterview)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // pnlInterview
-            // 
-            this.pnlInterview.Controls.Add(this.tlpInterview);
-            this.pnlInterview.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlInterview.Location = new System.Drawing.Point(0, 0);
-            this.pnlInterview.Name = "pnlInterview";
-            this.pnlInterview.Size = new System.Drawing.Size(888, 726);
-            this.pnlInterview.TabIndex = 0;
-            // 
-            // tlpInterview
-            // 
-            this.tlpInterview.ColumnCount = 1;
-            this.tlpInterview.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpInterview.Controls.Add(this.grdInterview, 0, 2);
-            this.tlpInterview.Controls.Add(this.grpPersonnel, 0, 1);
-            this.tlpInterview.Controls.Add(this.tlsInterview, 0, 0);
-            this.tlpInterview.Controls.Add(this.pnlInterview1, 0, 3);
-            this.tlpInterview.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpInterview.Location = new System.Drawing.Point(0, 0);
-            this.tlpInterview.Name = "tlpInterview";
-            this.tlpInterview.RowCount = 4;
-            this.tlpInterview.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tlpInterview.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 40F));
-            this.tlpInterview.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tlpInterview.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 35F));
-            this.tlpInterview.Size = new System.Drawing.Size(888, 726);
-            this.tlpInterview.TabIndex = 103;
-            // 
-            // grdInterview
-            // 
-            this.grdInterview.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
-            this.grdInterview.ColumnSetHeaders = Janus.Windows.GridEX.InheritableBoolean.False;
-            grdInterview_DesignTimeLayout.LayoutString = resources.GetString("grdInterview_DesignTimeLayout.LayoutString");
-            this.grdInterview.DesignTimeLayout = grdInterview_DesignTimeLayout;
-            this.grdInterview.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdInterview.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.grdInterview.GroupByBoxVisible = false;
-            this.grdInterview.HeaderFormatStyle.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
-            this.grdInterview.IncrementalSearchMode = Janus.Windows.GridEX.IncrementalSearchMode.FirstCharacter;
-            this.grdInterview.Location = new System.Drawing.Point(5, 308);
-            this.grdInterview.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
-            this.grdInterview.Name = "grdInterview";
-            this.grdInterview.RowHeaders = Janus.Windows.GridEX.InheritableBoolean.True;
-            this.grdInterview.Size = new System.Drawing.Size(878, 169);
-            this.grdInterview.TabIndex = 103;
-            this.grdInterview.TabKeyBehavior = Janus.Windows.GridEX.TabKeyBehavior.ControlNavigation;
-            this.grdInterview.TableHeaderFormatStyle.ForeColor = System.Drawing.Color.Blue;
-            this.grdInterview.TableHeaders = Janus.Windows.GridEX.InheritableBoolean.True;
-            this.grdInterview.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
-            this.grdInterview.SelectionChanged += new System.EventHandler(this.grdInterview_SelectionChanged);
-            this.grdInterview.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.grdInterview_FormattingRow);
-            // 
-            // grpPersonnel
-            // 
-            this.grpPersonnel.Controls.Add(this.grdPersonnel);
-            this.grpPersonnel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grpPersonnel.Location = new System.Drawing.Point(3, 28);
-            this.grpPersonnel.Name = "grpPersonnel";
-            this.grpPersonnel.Size = new System.Drawing.Size(882, 274);
-            this.grpPersonnel.TabIndex = 102;
-            this.grpPersonnel.TabStop = false;
-            // 
-            // grdPersonnel
-            // 
-            this.grdPersonnel.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
-            this.grdPersonnel.ColumnSetHeaders = Janus.Windows.GridEX.InheritableBoolean.False;
-            grdPersonnel_DesignTimeLayout.LayoutString = resources.GetString("grdPersonnel_DesignTimeLayout.LayoutString");
-            this.grdPersonnel.DesignTimeLayout = grdPersonnel_DesignTimeLayout;
-            this.grdPersonnel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdPersonnel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.grdPersonnel.GroupRowVisualStyle = Janus.Windows.GridEX.GroupRowVisualStyle.Outlook2003;
-            this.grdPersonnel.HeaderFormatStyle.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
-            this.grdPersonnel.IncrementalSearchMode = Janus.Windows.GridEX.IncrementalSearchMode.FirstCharacter;
-            this.grdPersonnel.Location = new System.Drawing.Point(3, 16);
-            this.grdPersonnel.Name = "grdPersonnel";
-            this.grdPersonnel.RowHeaders = Janus.Windows.GridEX.InheritableBoolean.True;
-            this.grdPersonnel.Size = new System.Drawing.Size(876, 255);
-            this.grdPersonnel.TabIndex = 0;
-            this.grdPersonnel.TabKeyBehavior = Janus.Windows.GridEX.TabKeyBehavior.ControlNavigation;
-            this.grdPersonnel.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
-            this.grdPersonnel.SelectionChanged += new System.EventHandler(this.grdPersonnel_SelectionChanged);
-            this.grdPersonnel.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.grdPersonnel_FormattingRow);
-            // 
-            // tlsInterview
-            // 
-            this.tlsInterview.ImageScalingSize = new System.Drawing.Size(20, 20);
-            this.tlsInterview.Location = new System.Drawing.Point(0, 0);
-            this.tlsInterview.Name = "tlsInterview";
-            this.tlsInterview.Size = new System.Drawing.Size(888, 25);
-            this.tlsInterview.TabIndex = 101;
-            this.tlsInterview.TabStop = true;
-            this.tlsInterview.Text = "toolStrip1";
-            this.tlsInterview.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tlsInterview_ItemClicked);
-            // 
-            // pnlInterview1
-            // 
-            this.pnlInterview1.AutoScroll = true;
-            this.pnlInterview1.Controls.Add(this.grpInterview);
-            this.pnlInterview1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlInterview1.Location = new System.Drawing.Point(3, 483);
-            this.pnlInterview1.Name = "pnlInterview1";
-            this.pnlInterview1.Size = new System.Drawing.Size(882, 240);
-            this.pnlInterview1.TabIndex = 104;
-            this.pnlInterview1.Resize += new System.EventHandler(this.pnlInterview1_Resize);
-            // 
-            // grpInterview
-            // 
-            this.grpInterview.Controls.Add(this.tlpInterview2);
-            this.grpInterview.Enabled = false;
-            this.grpInterview.Location = new System.Drawing.Point(0, 0);
-            this.grpInterview.Name = "grpInterview";
-            this.grpInterview.Size = new System.Drawing.Size(766, 170);
-            this.grpInterview.TabIndex = 0;
-            this.grpInterview.TabStop = false;
-            // 
-            // tlpInterview2
-            // 
-            this.tlpInterview2.ColumnCount = 3;
-            this.tlpInterview2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 15F));
-            this.tlpInterview2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 119F));
-            this.tlpInterview2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 698F));
-            this.tlpInterview2.Controls.Add(this.label3, 0, 2);
-            this.tlpInterview2.Controls.Add(this.label2, 0, 1);
-            this.tlpInterview2.Controls.Add(this.label1, 0, 0);
-            this.tlpInterview2.Controls.Add(this.lblInterviewerName, 1, 0);
-            this.tlpInterview2.Controls.Add(this.lblInterviewerLastName, 1, 1);
-            this.tlpInterview2.Controls.Add(this.lblInterviewDate, 1, 2);
-            this.tlpInterview2.Controls.Add(this.lblOpinion, 1, 3);
-            this.tlpInterview2.Controls.Add(this.fdpInterviewDate, 2, 2);
-            this.tlpInterview2.Controls.Add(this.txtInterviewerName, 2, 0);
-            this.tlpInterview2.Controls.Add(this.txtInterviewerLastName, 2, 1);
-            this.tlpInterview2.Controls.Add(this.txtOpinion, 2, 3);
-            this.tlpInterview2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpInterview2.Location = new System.Drawing.Point(3, 16);
-            this.tlpInterview2.Name = "tlpInterview2";
-            this.tlpInterview2.RowCount = 5;
-            this.tlpInterview2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.tlpInterview2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.tlpInterview2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.tlpInterview2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 62F));
-            this.tlpInterview2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 19F));
-            this.tlpInterview2.Size = new System.Drawing.Size(760, 151);
-            this.tlpInterview2.TabIndex = 0;
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.Color.Red;
-            this.label3.Location = new System.Drawing.Point(0, 52);
-            this.label3.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            this.label3.Name = "label3";
-            this.label3.Padding = new System.Windows.Forms.Padding(0, 6, 0, 0);
-            this.label3.Size = new System.Drawing.Size(12, 26);
-            this.label3.TabIndex = 45;
-            this.label3.Text = "*";
-            // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.Red;
-            this.label2.Location = new System.Drawing.Point(0, 26);
-            this.label2.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            this.label2.Name = "label2";
-            this.label2.Padding = new System.Windows.Forms.Padding(0, 6, 0, 0);
-            this.label2.Size = new System.Drawing.Size(12, 26);
-            this.label2.TabIndex = 44;
-            this.label2.Text = "*";
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.Red;
-            this.label1.Location = new System.Drawing.Point(0, 0);
-            this.label1.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            this.label1.Name = "label1";
-            this.label1.Padding = new System.Windows.Forms.Padding(0, 6, 0, 0);
-            this.label1.Size = new System.Drawing.Size(12, 26);
-            this.label1.TabIndex = 43;
-            this.label1.Text = "*";
-            // 
-            // lblInterviewerName
-            // 
-            this.lblInterviewerName.AutoSize = true;
-            this.lblInterviewerName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblInterviewerName.Location = new System.Drawing.Point(18, 0);
-            this.lblInterviewerName.Name = "lblInterviewerName";
-            this.lblInterviewerName.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            this.lblInterviewerName.Size = new System.Drawing.Size(113, 26);
-            this.lblInterviewerName.TabIndex = 5;
-            this.lblInterviewerName.Text = "Interviewer Name";
-            // 
-            // lblInterviewerLastName
-            // 
-            this.lblInterviewerLastName.AutoSize = true;
-            this.lblInterviewerLastName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblInterviewerLastName.Location = new System.Drawing.Point(18, 26);
-            this.lblInterviewerLastName.Name = "lblInterviewerLastName";
-            this.lblInterviewerLastName.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            this.lblInterviewerLastName.Size = new System.Drawing.Size(113, 26);
-            this.lblInterviewerLastName.TabIndex = 8;
-            this.lblInterviewerLastName.Text = "Interviewer LastName";
-            // 
-            // lblInterviewDate
-            // 
-            this.lblInterviewDate.AutoSize = true;
-            this.lblInterviewDate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblInterviewDate.Location = new System.Drawing.Point(18, 52);
-            this.lblInterviewDate.Name = "lblInterviewDate";
-            this.lblInterviewDate.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            this.lblInterviewDate.Size = new System.Drawing.Size(113, 26);
-            this.lblInterviewDate.TabIndex = 18;
-            this.lblInterviewDate.Text = "Interview Date";
-            // 
-            // lblOpinion
-            // 
-            this.lblOpinion.AutoSize = true;
-            this.lblOpinion.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblOpinion.Location = new System.Drawing.Point(18, 78);
-            this.lblOpinion.Name = "lblOpinion";
-            this.lblOpinion.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            this.lblOpinion.Size = new System.Drawing.Size(113, 62);
-            this.lblOpinion.TabIndex = 10;
-            this.lblOpinion.Text = "Opinion";
-            // 
-            // fdpInterviewDate
-            // 
-            this.fdpInterviewDate.Location = new System.Drawing.Point(137, 55);
-            this.fdpInterviewDate.MaxLength = 10;
-            this.fdpInterviewDate.Multiline = true;
-            this.fdpInterviewDate.Name = "fdpInterviewDate";
-            this.fdpInterviewDate.RightToLeft = System.Windows.Forms.RightToLeft.Inherit;
-            this.fdpInterviewDate.ScrollOption = FarsiLibrary.Win.Enums.ScrollOptionTypes.Day;
-            this.fdpInterviewDate.Size = new System.Drawing.Size(168, 20);
-            this.fdpInterviewDate.TabIndex = 2;
-            this.fdpInterviewDate.Theme = FarsiLibrary.Win.Enums.ThemeTypes.WindowsXP;
-            this.fdpInterviewDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Date_KeyPress);
-            this.fdpInterviewDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Date_keyDown);
-            this.fdpInterviewDate.Click += new System.EventHandler(this.DateClick);
-            // 
-            // txtInterviewerName
-            // 
-            this.txtInterviewerName.Location = new System.Drawing.Point(137, 3);
-            this.txtInterviewerName.MaxLength = 50;
-            this.txtInterviewerName.Name = "txtInterviewerName";
-            this.txtInterviewerName.Size = new System.Drawing.Size(168, 20);
-            this.txtInterviewerName.TabIndex = 0;
-            // 
-            // txtInterviewerLastName
-            // 
-            this.txtInterviewerLastName.Location = new System.Drawing.Point(137, 29);
-            this.txtInterviewerLastName.MaxLength = 50;
-            this.txtInterviewerLastName.Name = "txtInterviewerLastName";
-            this.txtInterviewerLastName.Size = new System.Drawing.Size(168, 20);
-            this.txtInterviewerLastName.TabIndex = 1;
-            // 
-            // txtOpinion
-            // 
-            this.txtOpinion.Location = new System.Drawing.Point(137, 81);
-            this.txtOpinion.MaxLength = 200;
-            this.txtOpinion.Multiline = true;
-            this.txtOpinion.Name = "txtOpinion";
-            this.txtOpinion.Size = new System.Drawing.Size(602, 55);
-            this.txtOpinion.TabIndex = 3;
-            // 
-            // erpInterview
-            // 
-            this.erpInterview.ContainerControl = this;
-            // 
-            // frmInterview
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this.ClientSize = new System.Drawing.Size(888, 726);
-            this.Controls.Add(this.pnlInterview);
-            this.KeyPreview = true;
-            this.Location = new System.Drawing.Point(0, 50);
-            this.Name = "frmInterview";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Text = "Interview";
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Date_KeyPress);
-            this.pnlInterview.ResumeLayout(false);
-            this.tlpInterview.ResumeLayout(false);
-            this.tlpInterview.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.grdInterview)).EndInit();
-            this.grpPersonnel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.grdPersonnel)).EndInit();
-            this.pnlInterview1.ResumeLayout(false);
-            this.grpInterview.ResumeLayout(false);
-            this.tlpInterview2.ResumeLayout(false);
-            this.tlpInterview2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.erpInterview)).EndInit();
-            this.ResumeLayout(false);
+            if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft == true)
+            {
+                e.Row.Cells["InterviewDate"].Text = Date.PersianDate(Convert.ToDateTime(e.Row.Cells["InterviewDate"].Value));
+            }
+            else
+            {
+                e.Row.Cells["InterviewDate"].Text = Date.DefaultDate(Convert.ToDateTime(e.Row.Cells["InterviewDate"].Value));
+            }
         }
-
-        private System.Windows.Forms.Panel pnlInterview;
-        private Janus.Windows.GridEX.GridEX grdInterview;
-        private System.Windows.Forms.ErrorProvider erpInterview;
-        private System.Windows.Forms.GroupBox grpInterview;
-        private System.Windows.Forms.TableLayoutPanel tlpInterview2;
-        private System.Windows.Forms.Label lblInterviewerName;
-        private System.Windows.Forms.Label lblInterviewerLastName;
-        private System.Windows.Forms.Label lblInterviewDate;
-        private System.Windows.Forms.Label lblOpinion;
-        private FarsiLibrary.Win.Controls.FADatePicker fdpInterviewDate;
-        private System.Windows.Forms.TextBox txtInterviewerName;
-        private System.Windows.Forms.TextBox txtInterviewerLastName;
-        private System.Windows.Forms.TextBox txtOpinion;
-        private System.Windows.Forms.GroupBox grpPersonnel;
-        private System.Windows.Forms.TableLayoutPanel tlpInterview;
-        private BaseTools.ToolStrip tlsInterview;
-        private System.Windows.Forms.Panel pnlInterview1;
-        private Janus.Windows.GridEX.GridEX grdPersonnel;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label2;
     }
 }
