@@ -27,7 +27,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 3: the organization base information of BaseInformationManagementBll.Organization (jobs,
+-- The organization base information of BaseInformationManagementBll.Organization (jobs,
 -- each organization's job codes, workshops) and the generic spDelete of this database. A table's
 -- COMMENT is its Persian name, which spDelete lists when a row is still referenced.
 -- ---------------------------------------------------------------------------------------------
@@ -141,8 +141,8 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 5: the lookup tables that PersonnelManagementBll (008) and the PersonnelManagement forms
--- (007) read: combos and grid value lists fill from Id and Description (tblStatus also from
+-- The lookup tables that PersonnelManagementBll and the PersonnelManagement forms
+-- read: combos and grid value lists fill from Id and Description (tblStatus also from
 -- FarsiDescription), and the personnel views of dbPersonnel join them for the texts they show.
 -- Written so that this section alone can be loaded again (IF NOT EXISTS, INSERT IGNORE).
 -- ---------------------------------------------------------------------------------------------
@@ -505,7 +505,7 @@ INSERT IGNORE INTO tblMedicalHistory (Id, Description) VALUES
     (9, 'کاهش شنوایی'), (10, 'ضعف بینایی'), (11, 'سابقه حادثه ناشی از کار');
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 3: the lookups of the group and report filters (BaseTools.Filter, BaseTools.Report and
+-- The lookups of the group and report filters (BaseTools.Filter, BaseTools.Report and
 -- PayManagement.Output fill their combos from them) and the company that the reports name.
 -- ---------------------------------------------------------------------------------------------
 

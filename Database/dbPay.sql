@@ -1,7 +1,7 @@
 -- dbPay: the pay settings, the monthly calculation and the output files.
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 3: groups (BaseInformationManagementBll.CGroup, CGroupTitle, CGroupFilter).
+-- Groups (BaseInformationManagementBll.CGroup, CGroupTitle, CGroupFilter).
 -- (dbPay keeps no report definitions: its output files have their own title, tblOutputFiles.)
 -- A group is a title row and its filter rows; the group operations key their own rows by the
 -- title's Id. The same objects are in dbPersonnel and dbPay, each over its own field list.
@@ -171,7 +171,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 6: PayManagementBll (006). The system settings and date, the items kept outside the
+-- PayManagementBll. The system settings and date, the items kept outside the
 -- statements (non-statement continuums, raises and deficits) for a person or a group, the output
 -- files, the monthly pay calculation (CCalculation) and the views its outputs (COutput) and
 -- warnings (CWarning) read. Conventions as in dbGeneralData.sql: procedure parameters carry the
@@ -1546,7 +1546,7 @@ CREATE OR REPLACE VIEW vwPTStbHogog AS
       LEFT JOIN tblEmployerTaxInfo e ON e.Workshop = s.Workshop;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 8: PayManagement's output screen (frmOutputFiles with the Output control). Each leaf of
+-- PayManagement's output screen (frmOutputFiles with the Output control). Each leaf of
 -- its tree is a filter group over a view: 20 other banks, 21 Maskan bank and 27 Mellat bank over
 -- vw_rptPayment; 22 the social-security list and 24 its summary over vw_rptInsurance; 23 other
 -- lists and 25 (26) the tax files over vw_rptPay. A list's filter rows name the fields below:

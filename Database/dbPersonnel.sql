@@ -1606,7 +1606,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 3: groups (BaseInformationManagementBll.CGroup, CGroupTitle, CGroupFilter).
+-- Groups (BaseInformationManagementBll.CGroup, CGroupTitle, CGroupFilter).
 -- Also the report definitions of PersonnelManagement.frmReports (Reports.CReport).
 -- A group is a title row and its filter rows; the group operations key their own rows by the
 -- title's Id. The same objects are in dbPersonnel and dbPay, each over its own field list.

@@ -8,7 +8,7 @@ using BaseClient = BaseTools.SqlClient;
 
 namespace Payroll.Tests
 {
-    /// <summary>001's classes against dbGeneralData, and the access-level rule.</summary>
+    /// <summary>BaseInformationManagementBll's classes against dbGeneralData, and the access-level rule.</summary>
     public class BaseInformationTests
     {
         [Fact]

@@ -18,9 +18,9 @@ using BaseClient = BaseTools.SqlClient;
 namespace Payroll.Tests
 {
     /// <summary>
-    /// 006's classes against dbPay (and the personnel data of dbPersonnel that the calculation
+    /// PayManagementBll's classes against dbPay (and the personnel data of dbPersonnel that the calculation
     /// reads). Each test owns personnel numbers of its own (9600xx) and first removes what an earlier
-    /// run left of them; the people are written through 008's classes over dbPersonnel, then the
+    /// run left of them; the people are written through PersonnelManagementBll's classes over dbPersonnel, then the
     /// pay classes run over dbPay as the pay screens call them. The pay month is the tests' to set:
     /// each test puts the settings rows back as it found them.
     /// </summary>

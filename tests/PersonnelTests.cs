@@ -15,7 +15,7 @@ using BaseClient = BaseTools.SqlClient;
 namespace Payroll.Tests
 {
     /// <summary>
-    /// 008's classes against dbPersonnel, one test an area. Each test owns personnel numbers of
+    /// PersonnelManagementBll's classes against dbPersonnel, one test an area. Each test owns personnel numbers of
     /// its own (9500xx) and first removes what an earlier run left of them. Methods that open the
     /// shared connection themselves (the deletes, CPersonnelAdditional) run while it is closed,
     /// as the screens call them.
