@@ -27,12 +27,12 @@ namespace PersonnelManagement
     {
         #region Declaration 
         //delegate
-        private RemoveTabDelegate bj;
+        private RemoveTabDelegate removeTabHandler;
         public event RemoveTabDelegate RemoveTabEvent
         {
-            // Handlers are kept in bj; CloseFunction raises it with the key "GroupInsurance" so
+            // Handlers are kept in removeTabHandler; CloseFunction raises it with the key "GroupInsurance" so
             // the host can remove this tab.
-            add{ bj += value; } remove{ bj -= value; }
+            add{ removeTabHandler += value; } remove{ removeTabHandler -= value; }
         }
 
         private CGroupTitle cTitle = new CGroupTitle();//Group title bll 
@@ -183,9 +183,9 @@ namespace PersonnelManagement
         {
             if (this.tlsGroupInsurance.tlbClose.Enabled)
             {
-                if (bj != null)
+                if (removeTabHandler != null)
                 {
-                    bj("GroupInsurance");
+                    removeTabHandler("GroupInsurance");
                 }
             }
         }

@@ -30,11 +30,11 @@ namespace PersonnelManagement
         /// <summary>
         /// Backing delegate for RemoveTabEvent. CloseFunction raises it with "Interview".
         /// </summary>
-        private RemoveTabDelegate bi;
+        private RemoveTabDelegate removeTabHandler;
         public event RemoveTabDelegate RemoveTabEvent
         {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { removeTabHandler += value; }
+            remove { removeTabHandler -= value; }
         }
 
         #region Variables
@@ -194,8 +194,8 @@ namespace PersonnelManagement
         {
             if (tlsInterview.tlbClose.Enabled == true)
             {
-                if (bi != null)
-                { bi("Interview"); }
+                if (removeTabHandler != null)
+                { removeTabHandler("Interview"); }
             }
         }
         /// <summary>

@@ -41,7 +41,7 @@ namespace PersonnelManagement
         /// Used as the prefix of the event-log source, followed by the method name.
         /// </summary>
         private readonly string _LogError = "PersonnelManagement.frmMedical";
-        private RemoveTabDelegate ay;
+        private RemoveTabDelegate removeTabHandler;
 
         #endregion
         #region field
@@ -96,12 +96,12 @@ namespace PersonnelManagement
         #region Property
 
         /// <summary>
-        /// Backed by ay, which CloseFunction invokes.
+        /// Backed by removeTabHandler, which CloseFunction invokes.
         /// </summary>
         public event RemoveTabDelegate RemoveTabEvent
         {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { removeTabHandler += value; }
+            remove { removeTabHandler -= value; }
         }
 
         public Panel panel
@@ -528,11 +528,11 @@ namespace PersonnelManagement
 
         public void CloseFunction()
         {
-            if (tlsMedicalHistory.tlbClose.Enabled && ay != null)
+            if (tlsMedicalHistory.tlbClose.Enabled && removeTabHandler != null)
             {
                 // The tab key passed to the remove-tab handler. Nothing happens when no handler is
                 // subscribed.
-                ay("PersonnelMedicalHistory");
+                removeTabHandler("PersonnelMedicalHistory");
             }
         }
 
