@@ -26,20 +26,20 @@ namespace BaseTools
 
             OdbcCommand myCmd = new OdbcCommand("", myCon);
 
-            String CraEat;
+            String createTable;
             Janus.Windows.GridEX.GridEXRow myRow;
-            CraEat = "Create Table disk (";
+            createTable = "Create Table disk (";
             for (int i = 0; i < grid.RowCount; i++)
             {
                 myRow = grid.GetRow(i);
                 // The Show text must read "True" or "False"; Convert.ToBoolean throws
                 // FormatException on anything else.
                 if (Convert.ToBoolean(myRow.Cells["Show"].Text))
-                    CraEat = CraEat + myRow.Cells["MainField"].Text + " C(10) ,";
+                    createTable = createTable + myRow.Cells["MainField"].Text + " C(10) ,";
             }
             // Drops the trailing comma left after the last column.
-            CraEat = CraEat.Substring(0, CraEat.Length - 1) + ")";
-            myCmd.CommandText = CraEat;
+            createTable = createTable.Substring(0, createTable.Length - 1) + ")";
+            myCmd.CommandText = createTable;
             int affectedRows = myCmd.ExecuteNonQuery();
             OdbcCommand cmd2 = new OdbcCommand("INDEX ON Row TO disk.idx UNIQUE", myCon);
             affectedRows = cmd2.ExecuteNonQuery();

@@ -236,7 +236,7 @@ namespace PayManagement
 
         #region Methods
 
-        private void setBorler(object obj)
+        private void setBorder(object obj)
         {
             ((StiText)obj).Border = new Stimulsoft.Base.Drawing.StiBorder(Stimulsoft.Base.Drawing.StiBorderSides.All, Color.Black, 1, Stimulsoft.Base.Drawing.StiPenStyle.Solid, false, 4, new Stimulsoft.Base.Drawing.StiSolidBrush(Color.Black));
         }

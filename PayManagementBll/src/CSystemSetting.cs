@@ -83,16 +83,16 @@ namespace PayManagementBll
                 var Collection = new CCollection();
                 while (Reader.Read())
                 {
-                    var System = new CSystemSetting();
+                    var setting = new CSystemSetting();
                     if (!(Reader["SystemRunDate"] is DBNull))
-                        System._SysRunDate = Convert.ToDateTime(Reader["SystemRunDate"]);
+                        setting._SysRunDate = Convert.ToDateTime(Reader["SystemRunDate"]);
                     if (!(Reader["SystemDate"] is DBNull))
-                        System._SysDate = Convert.ToDateTime(Reader["SystemDate"]);
-                    System._Calculation = Reader["Calculation"].ToString();
+                        setting._SysDate = Convert.ToDateTime(Reader["SystemDate"]);
+                    setting._Calculation = Reader["Calculation"].ToString();
                     // A direct unboxing cast: the column must be smallint and non-null, otherwise
                     // InvalidCastException escapes, since only SqlException is caught.
-                    System._TaxCalculation = (Int16)Reader["TaxCalculation"];
-                    Collection.Add(System);
+                    setting._TaxCalculation = (Int16)Reader["TaxCalculation"];
+                    Collection.Add(setting);
 
                 }
                 Reader.Close();
@@ -265,20 +265,20 @@ namespace PayManagementBll
                     if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
                     {
 
-                        var GrDate = BaseTools.Date.PersianDate(DateResult);
+                        var persianDate = BaseTools.Date.PersianDate(DateResult);
                         // Assumes PersianDate returns a fixed "yyyy/MM/dd" layout; the year, month
                         // and day are read by position, so a different layout breaks these
                         // offsets.
-                        Year = Convert.ToInt32(GrDate.Substring(0, 4));
-                        Month = Convert.ToInt32(GrDate.Substring(5, 2));
+                        Year = Convert.ToInt32(persianDate.Substring(0, 4));
+                        Month = Convert.ToInt32(persianDate.Substring(5, 2));
                         // This conversion's result is discarded; it only throws FormatException if
                         // the day field is not numeric, aborting the date change.
-                        Convert.ToInt32(GrDate.Substring(8, 2));
+                        Convert.ToInt32(persianDate.Substring(8, 2));
                         if (Month == 1)
-                            GrDate = (Year - 1) + "/12/01";
+                            persianDate = (Year - 1) + "/12/01";
                         else
-                            GrDate = Year + "/" + (Month - 1).ToString().PadLeft(2, '0') + "/01";
-                        DateResult = FarsiLibrary.Utils.PersianDateConverter.ToGregorianDateTime(GrDate).Date;
+                            persianDate = Year + "/" + (Month - 1).ToString().PadLeft(2, '0') + "/01";
+                        DateResult = FarsiLibrary.Utils.PersianDateConverter.ToGregorianDateTime(persianDate).Date;
                     }
                     else
                     {
@@ -291,15 +291,15 @@ namespace PayManagementBll
                     // 1403/01/01.
                     if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
                     {
-                        var GrDate = BaseTools.Date.PersianDate(DateResult);
-                        Year = Convert.ToInt32(GrDate.Substring(0, 4));
-                        Month = Convert.ToInt32(GrDate.Substring(5, 2));
-                        Convert.ToInt32(GrDate.Substring(8, 2));
+                        var persianDate = BaseTools.Date.PersianDate(DateResult);
+                        Year = Convert.ToInt32(persianDate.Substring(0, 4));
+                        Month = Convert.ToInt32(persianDate.Substring(5, 2));
+                        Convert.ToInt32(persianDate.Substring(8, 2));
                         if (Month == 12)
-                            GrDate = (Year + 1) + "/01/01";
+                            persianDate = (Year + 1) + "/01/01";
                         else
-                            GrDate = Year + "/" + (Month + 1).ToString().PadLeft(2, '0') + "/01";
-                        DateResult = FarsiLibrary.Utils.PersianDateConverter.ToGregorianDateTime(GrDate).Date;
+                            persianDate = Year + "/" + (Month + 1).ToString().PadLeft(2, '0') + "/01";
+                        DateResult = FarsiLibrary.Utils.PersianDateConverter.ToGregorianDateTime(persianDate).Date;
                     }
                     else
                     {

@@ -232,16 +232,16 @@ namespace PersonnelManagement
 
         public void DateClick(object sender, EventArgs e)
         {
-            FADatePicker sendersender = sender as FADatePicker;
+            FADatePicker datePicker = sender as FADatePicker;
 
             // A picker that has a date but empty text is reset to today, and its text is kept
             // empty.
-            if (sendersender.SelectedDateTime != DateTime.MinValue)
+            if (datePicker.SelectedDateTime != DateTime.MinValue)
             {
-                if ((sendersender.SelectedDateTime != DateTime.MinValue && sendersender.Text == ""))
+                if ((datePicker.SelectedDateTime != DateTime.MinValue && datePicker.Text == ""))
                 {
-                    sendersender.SelectedDateTime = DateTime.Now;
-                    sendersender.Text = "";
+                    datePicker.SelectedDateTime = DateTime.Now;
+                    datePicker.Text = "";
                 }
             }
         }
@@ -332,7 +332,7 @@ namespace PersonnelManagement
                     cImport.cImportPersonnelTimesTables.Clear();
 
                     int personnelStart = 0;
-                    int lengtPersonnelLengt = 0;
+                    int personnelLength = 0;
                     for (int i = 0; i < grdTimes.RowCount; i++)
                     {
                         gRow = grdTimes.GetRow(i);
@@ -342,7 +342,7 @@ namespace PersonnelManagement
                         if (Convert.ToInt64(gRow.Cells["EqualId"].Value) == 10000)
                         {
                             personnelStart = Convert.ToInt32(gRow.Cells["Start"].Value);
-                            lengtPersonnelLengt = Convert.ToInt32(gRow.Cells["Length"].Value);
+                            personnelLength = Convert.ToInt32(gRow.Cells["Length"].Value);
                             break;
 
                         }
@@ -352,7 +352,7 @@ namespace PersonnelManagement
                     {
                         numLine++;
                         CImportPersonnelTimesTables cPersonnelTimesTables = new CImportPersonnelTimesTables();
-                        cPersonnelTimesTables.PersonnelId = field.Substring(personnelStart, lengtPersonnelLengt).Trim();
+                        cPersonnelTimesTables.PersonnelId = field.Substring(personnelStart, personnelLength).Trim();
                         // Records are keyed to the first day of the run month, while each item's
                         // AdjustDate keeps the exact day picked in fdpRunDate.
                         cPersonnelTimesTables.RunDate = Date.firstOfMonth(fdpRunDate, erpImportTimesTables).Date;
