@@ -51,7 +51,7 @@ namespace BaseTools
                     {
                         title1[j] = gr.Cells["Field"].Text;
                         // A size of 0 means the default width of 20.
-                        width1[j] = Convert.ToInt16(gr.Cells["Size"].Text) == 0 ? Convert.ToInt16(20) : Convert.ToInt16(gr.Cells["Size"].Text);
+                        width1[j] = Convert.ToInt16(gr.Cells["Size"].Text) == 0 ? 20 : Convert.ToInt16(gr.Cells["Size"].Text);
                         if (Convert.ToInt16(gr.Cells["FieldType"].Text) == 3)
                             format[j] = "yyyy/mm/dd";
                         else if (Convert.ToInt16(gr.Cells["FieldType"].Text) == 4)

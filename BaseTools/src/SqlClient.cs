@@ -220,9 +220,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return false;
             }
             finally
@@ -254,9 +252,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return false;
             }
         }
@@ -302,9 +298,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return false;
             }
             finally
@@ -353,9 +347,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return false;
             }
             finally
@@ -387,9 +379,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return null;
             }
         }
@@ -414,9 +404,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return null;
             }
             finally
@@ -449,9 +437,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return 0;
             }
             finally
@@ -478,9 +464,7 @@ namespace BaseTools
             }
             catch (SqlException ex)
             {
-                int exnumber = ex.Number;
-                byte[] exmsg = { ex.State };
-                SqlClient.ExceptionMessage(exnumber, exmsg);
+                SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return 0;
             }
             finally

@@ -698,8 +698,8 @@ namespace PayManagement
                         grdDetail.AddItem(((CGroupRaiseDeficitDetail)ccDetail[i]).PayItem,
                             ((CRaiseDeficit)ccDetail[i]).Value, ((CRaiseDeficit)ccDetail[i]).Time,
                             System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft
-                            ? Date.PersianDate(Convert.ToDateTime(((CRaiseDeficit)ccDetail[i]).AdjustDate))
-                            : Date.DefaultDate(Convert.ToDateTime(((CRaiseDeficit)ccDetail[i]).AdjustDate)));
+                            ? Date.PersianDate(((CRaiseDeficit)ccDetail[i]).AdjustDate)
+                            : Date.DefaultDate(((CRaiseDeficit)ccDetail[i]).AdjustDate));
                     }
                 }
 

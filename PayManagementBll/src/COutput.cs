@@ -664,7 +664,7 @@ namespace PayManagementBll
                     if (Convert.ToBoolean(gr.Cells["Show"].Text))
                     {
                         header[counter] = gr.Cells["Field"].Text;
-                        fieldSize[counter] = Convert.ToInt16(gr.Cells["Size"].Text) == 0 ? Convert.ToInt16(20) : Convert.ToInt16(gr.Cells["Size"].Text);
+                        fieldSize[counter] = Convert.ToInt16(gr.Cells["Size"].Text) == 0 ? 20 : Convert.ToInt16(gr.Cells["Size"].Text);
 
                         if (Convert.ToInt16(gr.Cells["FieldType"].Text) == 3)
                             format[counter] = "yyyy/mm/dd";

@@ -75,7 +75,6 @@ namespace Setup
 
                                             //Restore Database
                                             ProcessStartInfo startInfo = new ProcessStartInfo();
-                                            startInfo = new ProcessStartInfo();
                                             startInfo.Verb = "runas";
                                             startInfo.FileName = path + "\\Database Installation Wizard\\DatabaseInstallationWizard.exe";
                                             startInfo.Arguments = "/framework /payroll";
