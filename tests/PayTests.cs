@@ -542,7 +542,7 @@ namespace Payroll.Tests
                     CSystemSetting row = setting.Fetch().Cast<CSystemSetting>().Single(r => r.SysRunDate == new DateTime(2020, 3, 20));
                     Assert.Equal(new object[] { (short)1, new DateTime(2020, 3, 20), "0" }, new object[] { row.TaxCalculation, row.SysDate, row.Calculation });
                     CSystemSetting.taxCalculationType();
-                    Assert.Equal((short)1, CSystemSetting.TaxCalucitonType);
+                    Assert.Equal((short)1, CSystemSetting.TaxCalculationType);
                     Assert.Equal(2, setting.PreviousMonth());
                     Assert.Equal(new DateTime(2020, 3, 20), SystemDate());
                 }

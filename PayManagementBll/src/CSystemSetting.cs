@@ -15,7 +15,7 @@ namespace PayManagementBll
         public object[] EditId = { "" };
         public CCollection ccWarning = new CCollection();
         public static DateTime SystemDate;
-        public static short TaxCalucitonType;
+        public static short TaxCalculationType;
 
         private DateTime _SysRunDate;           
         /// <summary>
@@ -145,7 +145,7 @@ namespace PayManagementBll
             {
                 var Command = new SqlCommand("Select taxCalculation From dbPay.dbo.tblSystemSetting", SqlClient.sqlCon);
                 // Unlike systemDate, this is read from the database on every call.
-                TaxCalucitonType = (Int16)Command.ExecuteScalar();
+                TaxCalculationType = (Int16)Command.ExecuteScalar();
             }
             catch (SqlException E)
             {

@@ -23,19 +23,19 @@ namespace PayManagementBll.NonStatementContinuums
             // Returns every detail row stored under this Id as a collection, empty when none
             // match; the shared connection must already be open.
             SqlCommand Com = new SqlCommand("Select * From tblGroupNonStatementContinuumsDetail where Id=" + Id, SqlClient.sqlCon);
-            SqlDataReader Red = Com.ExecuteReader();
+            SqlDataReader reader = Com.ExecuteReader();
             CCollection Coll = new CCollection();
-            while (Red.Read())
+            while (reader.Read())
             {
                 CGroupNonStatementContinuumsDetail Obj = new CGroupNonStatementContinuumsDetail();
-                Obj._RunDate = Convert.ToDateTime(Red["RunDate"]);
-                Obj.PayItem = Red["PayItem"].ToString();
-                Obj.SavingValue=Red["SavingValue"].ToString();
-                Obj.PayValue = Red["PayValue"].ToString();
-                Obj.SavingPlus = Convert.ToBoolean(Red["SavingPlus"]);
+                Obj._RunDate = Convert.ToDateTime(reader["RunDate"]);
+                Obj.PayItem = reader["PayItem"].ToString();
+                Obj.SavingValue=reader["SavingValue"].ToString();
+                Obj.PayValue = reader["PayValue"].ToString();
+                Obj.SavingPlus = Convert.ToBoolean(reader["SavingPlus"]);
                 Coll.Add(Obj);
             }
-            Red.Close();
+            reader.Close();
             return Coll;
         }
         public SqlCommand Insert(SqlCommand sqlCom, long Id)

@@ -63,17 +63,17 @@ namespace PayManagementBll.RaiseDeficit
                                                 " Where  PersonnelId=@PersonnelId " +
                                                 " Group  by PersonnelId,RunDate,Calculation Order by RunDate Desc", SqlClient.sqlCon);
                 Com.Parameters.AddWithValue("@PersonnelId", (object)MainKey ?? DBNull.Value);
-                SqlDataReader Red = Com.ExecuteReader();
+                SqlDataReader reader = Com.ExecuteReader();
                 CCollection Coll = new CCollection();
-                while (Red.Read())
+                while (reader.Read())
                 {
                     CPersonnelRaiseDeficit Obj = new CPersonnelRaiseDeficit();
-                    Obj._PersonnelId = Red["PersonnelId"].ToString();
-                    Obj._RunDate = Convert.ToDateTime(Red["RunDate"]);
-                    Obj._Calculation = Red["Calculation"].ToString();
+                    Obj._PersonnelId = reader["PersonnelId"].ToString();
+                    Obj._RunDate = Convert.ToDateTime(reader["RunDate"]);
+                    Obj._Calculation = reader["Calculation"].ToString();
                     Coll.Add(Obj);
                 }
-                Red.Close();
+                reader.Close();
                 return Coll;
             }
             catch (SqlException Ex)
@@ -92,7 +92,7 @@ namespace PayManagementBll.RaiseDeficit
         {
             SqlCommand sqlCom = new SqlCommand("", SqlClient.sqlCon);
             SqlCommand sqlCom1 = new SqlCommand("", SqlClient.sqlCon);
-            SqlDataReader Red;
+            SqlDataReader reader;
             bool Out = false;
             try
             {
@@ -109,12 +109,12 @@ namespace PayManagementBll.RaiseDeficit
                     // A null PayItem is sent as DBNull, so the lookup finds no row and the item is
                     // reported rather than inserted.
                     sqlCom1.Parameters.AddWithValue("@PayItem", (object)((CRaiseDeficit)_cRaiseDeficit[i]).PayItem ?? DBNull.Value);
-                    Red = sqlCom1.ExecuteReader();
-                    if (Red.HasRows)
+                    reader = sqlCom1.ExecuteReader();
+                    if (reader.HasRows)
                     {
                         // The reader must be closed before the insert command runs, because both
                         // commands share one connection.
-                        Red.Close();
+                        reader.Close();
                         sqlCom = SqlClient.MakeProcedure(sqlCom, "spPersonnelRaiseDeficitInsert", new string[] { "@PersonnelId", "@RunDate", "@AdjustDate", "@PayItem", "@Value", "@Time" }
                                                                   , new object[] { _PersonnelId, _RunDate, Methods.setValue(((CRaiseDeficit)_cRaiseDeficit[i]).AdjustDate,null), ((CRaiseDeficit)_cRaiseDeficit[i]).PayItem, ((CRaiseDeficit)_cRaiseDeficit[i]).Value, ((CRaiseDeficit)_cRaiseDeficit[i]).Time });
                         sqlCom.ExecuteNonQuery();
@@ -125,7 +125,7 @@ namespace PayManagementBll.RaiseDeficit
                         // A missing pay item shows a message and skips only that item; the loop
                         // continues and the transaction is still committed.
                         MessageBox.Show(((CRaiseDeficit)_cRaiseDeficit[i]).PayItemDesc + " " + rm.GetString("msgPayItem1"));
-                        Red.Close();
+                        reader.Close();
                     }
                 }
                 // Out stays false when the collection is empty or no pay item was found, even
@@ -167,16 +167,16 @@ namespace PayManagementBll.RaiseDeficit
                 sqlCom = SqlClient.MakeProcedure(sqlCom, "spPersonnelRaiseDeficitDelete", new string[] { "@PersonnelId", "@Criteria1" }, new object[] { EditId[0], EditId[1]});
                 sqlCom.ExecuteNonQuery();
 
-                SqlDataReader Red;
+                SqlDataReader reader;
                 for (int i = 0; i < _cRaiseDeficit.Count; i++)
                 {
                     sqlCom1.CommandText = "Select * From dbGeneralData.dbo.tblPayItems Where Id=@PayItem";
                     sqlCom1.Parameters.Clear();
                     sqlCom1.Parameters.AddWithValue("@PayItem", (object)((CRaiseDeficit)_cRaiseDeficit[i]).PayItem ?? DBNull.Value);
-                    Red = sqlCom1.ExecuteReader();
-                    if (Red.HasRows)
+                    reader = sqlCom1.ExecuteReader();
+                    if (reader.HasRows)
                     {
-                        Red.Close();
+                        reader.Close();
                         // Reuses sqlCom, so it stays on the same transaction as the delete above.
                         sqlCom = SqlClient.MakeProcedure(sqlCom, "spPersonnelRaiseDeficitInsert", new string[] { "@PersonnelId", "@RunDate", "@AdjustDate", "@PayItem", "@Value", "@Time" }
                                                                   , new object[] { _PersonnelId, _RunDate, Methods.setValue(((CRaiseDeficit)_cRaiseDeficit[i]).AdjustDate,null), ((CRaiseDeficit)_cRaiseDeficit[i]).PayItem, ((CRaiseDeficit)_cRaiseDeficit[i]).Value, ((CRaiseDeficit)_cRaiseDeficit[i]).Time });
@@ -188,7 +188,7 @@ namespace PayManagementBll.RaiseDeficit
                         // As in Insert, an unknown pay item is skipped with a message. If every
                         // item is skipped, the delete is still committed and false is returned.
                         MessageBox.Show(((CRaiseDeficit)_cRaiseDeficit[i]).PayItemDesc + " " + rm.GetString("msgPayItem1"));
-                        Red.Close();
+                        reader.Close();
                     }
                 }
                 Tr.Commit();
