@@ -46,7 +46,8 @@ namespace Payroll.Tests
         }
 
         /// <summary>Adds a row to the output screen's field grid as its editor and Add button do.</summary>
-        internal void OutputField(string field, string condition = null, object value = null, bool show = false, string size = null, bool sum = false, string prefix = "")
+        internal void OutputField(string field, string condition = null, object value = null, bool show = false, string size = null, bool sum = false, string prefix = "",
+            string sort = null, string joiner = null)
         {
             Choose(Find<ComboBox>("cmbField"), field);
             Call("SelectionChangeCommitted", null, EventArgs.Empty);
@@ -60,6 +61,10 @@ namespace Payroll.Tests
             Find<CheckBox>("chkSum").Checked = sum;
             Find<Control>("txtSize").Text = size ?? "";
             Find<TextBox>("txtPrefix").Text = prefix;
+            if (sort != null)
+                Choose(Find<ComboBox>("cmbSort"), sort);
+            if (joiner != null)
+                Choose(Find<ComboBox>("cmbOperator"), joiner);
             Find<Button>("btnAdd").PerformClick();
             Application.DoEvents();
         }
@@ -511,10 +516,18 @@ namespace Payroll.Tests
 
                     // The pay list of the month, to Excel (the save dialog's second file type), at
                     // the path as the dialog gives it; a field without a size takes the default width.
-                    month("Other", list + "/pay.xlsx");
-                    screen.OutputField("نام خانوادگی", show: true, size: "30");
-                    screen.OutputField("شماره پرسنلی", show: true);
-                    screen.OutputField("خالص پرداختی", show: true, size: "15", sum: true);
+                    // A month row with a condition but no date picked yet only sorts, four rows
+                    // sort, and the last condition joins with And.
+                    screen.Call("NewFunction");
+                    output.grdFilter.ClearItems();
+                    output.ListDescription.Text = title;
+                    output.FilePath.Text = list + "/pay.xlsx";
+                    screen.OutputField("ماه", "=", sort: "صعودی");
+                    screen.OutputField("ماه", "=", PayTests.Month);
+                    screen.OutputField("کد کارگاه", "=", code);
+                    screen.OutputField("نام خانوادگی", show: true, size: "30", sort: "صعودی");
+                    screen.OutputField("شماره پرسنلی", "<>", "0", show: true, sort: "صعودی", joiner: "و");
+                    screen.OutputField("خالص پرداختی", show: true, size: "15", sum: true, sort: "نزولی");
                     dialog.FilterIndex = 2;
                     screen.Call("SaveFunction");
                     Assert.Empty(screen.Boxes.Texts);
@@ -524,19 +537,22 @@ namespace Payroll.Tests
                     Assert.Equal(new[] { lastName + "|980081|158950000", lastName + "|980082|84500000" }, rows.Skip(2).Take(2).OrderBy(r => r));
                     string id = Convert.ToString(PayTests.Scalar("dbPay", "Select Id From tblGroupTitle Where GroupType = 23 And Description = '" + title + "'"));
                     Assert.Equal(list + "/pay.xlsx", Convert.ToString(PayTests.Scalar("dbPay", "Select FilePath From tblOutputFiles Where Id = " + id)));
-                    Assert.Equal(5L, Count("Select Count(*) From tblGroupFilter Where Id = " + id));
+                    Assert.Equal(6L, Count("Select Count(*) From tblGroupFilter Where Id = " + id));
 
-                    // Edited: the same list as text, ";" between columns and a line a person.
+                    // Edited: the same list as text, ";" between columns and a line a person, and
+                    // the personnel number once more: its row is picked in the grid and added again.
                     screen.Select(lists, "Id", id);
-                    Assert.Equal(5, output.grdFilter.RowCount);
+                    Assert.Equal(6, output.grdFilter.RowCount);
                     screen.Call("EditFunction");
+                    screen.Select(output.grdFilter, "Field", "شماره پرسنلی");
+                    screen.Find<Button>("btnAdd").PerformClick();
                     output.FilePath.Text = list + "\\pay.txt";
                     output.ColumnSeparator.Text = ";";
                     output.LineSeparator.Text = "\\r\\n";
                     dialog.FilterIndex = 1;
                     screen.Call("SaveFunction");
                     string[] lines = System.IO.File.ReadAllLines(list + "/pay.txt");
-                    Assert.Equal(new[] { ";;" + lastName + ";980081;158950000", ";;" + lastName + ";980082;84500000" }, lines.Skip(1).OrderBy(l => l));
+                    Assert.Equal(new[] { ";;;" + lastName + ";980081;158950000;980081", ";;;" + lastName + ";980082;84500000;980082" }, lines.Skip(1));
                     Assert.Equal(list + "\\pay.txt", Convert.ToString(PayTests.Scalar("dbPay", "Select FilePath From tblOutputFiles Where Id = " + id)));
 
                     // The tax files of the month, in the chosen folder.

@@ -51,22 +51,25 @@ namespace PayManagement
 
         /// <summary>
         /// Adds a filter row only when a field is picked and the row will be shown, sorted, or
-        /// carries a condition with a value.
+        /// carries a condition with a value. Like btnUpdate_Click, it re-reads the picked field's
+        /// definition first, because dr may hold other rows by now.
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
             if (cmbField.Text != "")
             {
+                dr = ds.Tables[0].Select("FilterGroup=" + filterGroup + " And Id=" + cmbField.SelectedValue.ToString());
+                FieldType = Convert.ToInt16(dr[0]["FieldType"]);
                 if (chkShow.Checked || cmbSort.Text != "" || (cmbCondition.Text != "" && (cmbFilterValue.Text != "" || multicmbFilterValue.Text != "" || txtFilterValue.Text != "" || fdpFilterValue.SelectedDateTime != DateTime.MinValue)))
                 {
                     // FilterValueId keeps the key (lookup id, multi-column value, text or date)
-                    // and FilterValue the text shown; a date row with no date picked shows empty
-                    // text. A blank Column box numbers the row after the last one, so with three
+                    // and FilterValue the text shown; a date row with no date picked keeps both
+                    // empty. A blank Column box numbers the row after the last one, so with three
                     // rows it is 4. An operator id of 1 stores And, and any other id, including
                     // none, stores Or. CreateSelect still joins with And when no operator text is
                     // set.
                     grdReportFilter.AddItem(txtStart.Text.Trim(), cmbField.SelectedValue, cmbField.Text.Trim(), cmbCondition.SelectedValue, cmbCondition.Text.Trim(),
-                   FieldType == 2 ? cmbFilterValue.SelectedValue : FieldType == 8 ? multicmbFilterValue.Value : (FieldType == 1 || FieldType == 4 || FieldType == 5) ? (object)txtFilterValue.Text.Trim() : (object)fdpFilterValue.SelectedDateTime.Date.ToString(),
+                   FieldType == 2 ? cmbFilterValue.SelectedValue : FieldType == 8 ? multicmbFilterValue.Value : (FieldType == 1 || FieldType == 4 || FieldType == 5) ? (object)txtFilterValue.Text.Trim() : fdpFilterValue.SelectedDateTime.Date != DateTime.MinValue ? (object)fdpFilterValue.SelectedDateTime.Date.ToString() : (object)"",
                    FieldType == 2 ? cmbFilterValue.Text.Trim() : FieldType == 8 ? multicmbFilterValue.Text.Trim() : (FieldType == 1 || FieldType == 4 || FieldType == 5) ? (object)txtFilterValue.Text.Trim() : fdpFilterValue.SelectedDateTime.Date != DateTime.MinValue ? (object)fdpFilterValue.SelectedDateTime.Date.ToString() : (object)"",
                    cmbFormat.SelectedValue, cmbFormat.Text.Trim(), cmbOperator.SelectedValue, cmbOperator.Text.Trim(), txtEnd.Text.Trim(),
                    txtColumn.Text.Trim() == "" ? Convert.ToInt16(grdReportFilter.RowCount + 1) : Convert.ToInt16(txtColumn.Text.Trim()),
@@ -185,7 +188,7 @@ namespace PayManagement
                     grdReportFilter.SetValue("Field", cmbField.Text.Trim());
                     grdReportFilter.SetValue("ConditionId", cmbCondition.SelectedValue);
                     grdReportFilter.SetValue("Condition", cmbCondition.Text.Trim());
-                    grdReportFilter.SetValue("FilterValueId", FieldType == 2 ? cmbFilterValue.SelectedValue : FieldType == 8 ? multicmbFilterValue.Value : (FieldType == 1 || FieldType == 4 || FieldType == 5) ? (object)txtFilterValue.Text.Trim() : (object)fdpFilterValue.SelectedDateTime.Date.ToString());
+                    grdReportFilter.SetValue("FilterValueId", FieldType == 2 ? cmbFilterValue.SelectedValue : FieldType == 8 ? multicmbFilterValue.Value : (FieldType == 1 || FieldType == 4 || FieldType == 5) ? (object)txtFilterValue.Text.Trim() : fdpFilterValue.SelectedDateTime.Date != DateTime.MinValue ? (object)fdpFilterValue.SelectedDateTime.Date.ToString() : (object)"");
                     grdReportFilter.SetValue("FilterValue", FieldType == 2 ? cmbFilterValue.Text.Trim() : FieldType == 8 ? multicmbFilterValue.Text.Trim() : (FieldType == 1 || FieldType == 4 || FieldType == 5) ? (object)txtFilterValue.Text.Trim() : fdpFilterValue.SelectedDateTime.Date != DateTime.MinValue ? (object)fdpFilterValue.SelectedDateTime.Date.ToString() : (object)"");
                     grdReportFilter.SetValue("FormatId", cmbFormat.SelectedValue);
                     grdReportFilter.SetValue("Format", cmbFormat.Text.Trim());
@@ -409,9 +412,8 @@ namespace PayManagement
 
         /// <summary>
         /// Needs a selected field and a prior FillField, and throws at dr[0] when the id is not in
-        /// the group. It leaves dr holding that field's single definition row, which btnAdd_Click
-        /// reads through dr[0]. It then shows the value editor for the field type; a date also
-        /// enables Format.
+        /// the group. It leaves dr holding that field's single definition row. It then shows the
+        /// value editor for the field type; a date also enables Format.
         /// </summary>
         public void comboSelectionChangeCommitted(string connectionString)
         {
@@ -874,7 +876,7 @@ namespace PayManagement
             string strWhere = "";
             string strOrder = "";
             object[] strTemp = new object[4];
-            string[,] sortField = new string[4, 4];
+            string[,] sortField = new string[grdReportFilter.RowCount, 2];
             int sortIndex = 0;
 
             for (int i = 0; i < grdReportFilter.RowCount; i++)
@@ -952,7 +954,7 @@ namespace PayManagement
                         // or Or; a row without one joins with And.
                         if (Convert.ToString(gRow.Cells["Operator"].Text) != "")
                         {
-                            strWhere = strWhere + " " + Convert.ToString(gRow.Cells["MainOperator"].Text) + " ";
+                            strWhere = strWhere + " " + Convert.ToString(gRow.Cells["MainOperator"].Text).Trim() + " ";
                         }
                         else
                         {
@@ -965,15 +967,15 @@ namespace PayManagement
                 if (gRow.Cells["SortId"].Text == "1")//asc
                 {
                     strOrder = strOrder + Convert.ToString(gRow.Cells["MainField"].Text) + " ASC,";
-                    sortField[sortIndex, sortIndex]=Convert.ToString(gRow.Cells["MainField"].Text);
-                    sortField[sortIndex, sortIndex + 1] = "ASC";
+                    sortField[sortIndex, 0] = Convert.ToString(gRow.Cells["MainField"].Text);
+                    sortField[sortIndex, 1] = "ASC";
                     sortIndex++;
                 }
                 else if (gRow.Cells["SortId"].Text == "2")//desc
                 {
                     strOrder = strOrder + Convert.ToString(gRow.Cells["MainField"].Text) + " DESC,";
-                    sortField[sortIndex, sortIndex] = Convert.ToString(gRow.Cells["MainField"].Text);
-                    sortField[sortIndex, sortIndex + 1] = "DESC";
+                    sortField[sortIndex, 0] = Convert.ToString(gRow.Cells["MainField"].Text);
+                    sortField[sortIndex, 1] = "DESC";
                     sortIndex++;
                 }
                 if (Convert.ToString(gRow.Cells["Condition"].Text) != "")
@@ -1027,8 +1029,8 @@ namespace PayManagement
         {
             DataSet dsFile = BaseTools.SqlClient.setData(connectionString, new string[] { strSelect[0].ToString() });
 
-            // dr now holds the exported data. Pick the field again before adding a row, since
-            // btnAdd_Click reads field details from dr[0].
+            // dr now holds the exported data; btnAdd_Click and btnUpdate_Click read the field
+            // definition again.
             dr = dsFile.Tables[0].Select();
 
             if (filterIndex == 1 || filterIndex == 3)
