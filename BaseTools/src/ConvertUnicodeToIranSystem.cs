@@ -34,10 +34,11 @@ namespace BaseTools
                 else
                 {
                     //****    تعيين نوع قرار گيري حرف    ****
-                    if (before >= 1568 && before <= 1744) prevBorder = true;
+                    if (before >= 1568 && before <= 1744 && "\u0621\u0622\u0623\u0625\u0627\u062F\u0630\u0631\u0632\u0698\u0648".IndexOf(before) < 0) prevBorder = true;
                     // Together with the line above, a neighbour counts as a letter when it lies in
                     // 1568..1744 (U+0620..U+06D0). The 'a' placeholder used by ConvertorUniIran
-                    // never does.
+                    // never does. Hamza, the alefs, dal, thal, reh, zain, jeh and waw never join
+                    // the letter after them, so they don't count as the previous neighbour.
                     if (after >= 1568 && after <= 1744) afterBorder = true;
 
                     // Exactly one of the four flags ends up true. "following" means only the

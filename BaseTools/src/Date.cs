@@ -249,6 +249,18 @@ namespace BaseTools
                 return "";
         }
 
+        /// <summary>
+        /// The text of a left-to-right "00/00/0000" date cell: two-digit day and month in the
+        /// culture's order, or an empty string for DateTime.MinValue.
+        /// </summary>
+        public static string MaskedDate(DateTime Date)
+        {
+            if (Date != DateTime.MinValue)
+                return Date.ToString(Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.StartsWith("M") ? "MM/dd/yyyy" : "dd/MM/yyyy");
+            else
+                return "";
+        }
+
         public static string PersianDate(DateTime Date)
         {
             if (Date != DateTime.MinValue)

@@ -699,7 +699,7 @@ namespace PayManagement
                             ((CRaiseDeficit)ccDetail[i]).Value, ((CRaiseDeficit)ccDetail[i]).Time,
                             System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft
                             ? Date.PersianDate(((CRaiseDeficit)ccDetail[i]).AdjustDate)
-                            : Date.DefaultDate(((CRaiseDeficit)ccDetail[i]).AdjustDate));
+                            : Date.MaskedDate(((CRaiseDeficit)ccDetail[i]).AdjustDate));
                     }
                 }
 

@@ -775,7 +775,7 @@ namespace PayManagement
                     // AdjustDate. The grid is unbound and filled only here.
                     grdRaise.AddItem(new object[] { cRaise.PayItem, cRaise.Value, cRaise.Time,
                         Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft ?
-                Date.PersianDate(cRaise.AdjustDate) : Date.DefaultDate(cRaise.AdjustDate) });
+                Date.PersianDate(cRaise.AdjustDate) : Date.MaskedDate(cRaise.AdjustDate) });
                 }
             }
             else

@@ -30,7 +30,7 @@ namespace PersonnelManagement
         frmMain parentForm;
         /// <summary>
         /// cPersonnel1 holds the single record loaded into the panel. cPersonnel holds the grid
-        /// list and performs the writes.
+        /// list, reads that record and performs the writes.
         /// </summary>
         PersonnelManagementBll.Personnel.CPersonnel cPersonnel1 = new PersonnelManagementBll.Personnel.CPersonnel();
         PersonnelManagementBll.Personnel.PersonnelDataCenter cPersonnelDataCenter = new PersonnelManagementBll.Personnel.PersonnelDataCenter();
@@ -158,12 +158,12 @@ namespace PersonnelManagement
                 if (SqlClient.sqlCon.State != ConnectionState.Open)
                 {
                     SqlClient.OpenConnection(PersonnelManagementDatabase.ConnectionString);
-                    cPersonnel1 = cPersonnel1.Fetch(grdPersonnel.CurrentRow.Cells["Id"].Value.ToString());
+                    cPersonnel1 = cPersonnel.Fetch(grdPersonnel.CurrentRow.Cells["Id"].Value.ToString());
                     SqlClient.CloseConnection();
                 }
                 else
                 {
-                    cPersonnel1 = cPersonnel1.Fetch(grdPersonnel.CurrentRow.Cells["Id"].Value.ToString());
+                    cPersonnel1 = cPersonnel.Fetch(grdPersonnel.CurrentRow.Cells["Id"].Value.ToString());
                 }
                 if (cPersonnel1 != null)
                 {

@@ -889,7 +889,7 @@ namespace PersonnelManagement
                         times.Time,
                         Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft
                             ? Date.PersianDate(Convert.ToDateTime(times.AdjustDate))
-                            : times.AdjustDate.ToShortDateString()
+                            : Date.MaskedDate(times.AdjustDate)
                     });
                 }
             }
